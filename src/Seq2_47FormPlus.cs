@@ -2,7 +2,6 @@ using FormControlEx;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using FileOperation;
 
 namespace GalneRa
 {

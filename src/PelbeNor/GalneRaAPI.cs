@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace PelbeNor
@@ -25,4 +26,30 @@ namespace PelbeNor
         /// </summary>
         ChipFlashFW1, ChipFlashFW0, ChipFlashFactorySetting, ChipFlashBMP, ChipFlashMax        
     };
+
+    /// <summary>
+    /// Stages that CMRRBurnBinFile reports; None is the dialog's starting state.
+    /// </summary>
+    public enum ISPState
+    {
+        None, Erase, Write, Read, Update, WaitConnect, End
+    };
+
+    public static class CMRR
+    {
+        [DllImport("GalneRaAPI", CallingConvention = CallingConvention.Cdecl)]
+        public static extern CMRRErrorCode CMRRConnect(ConnectedCallback callback);
+
+        [DllImport("GalneRaAPI", CallingConvention = CallingConvention.Cdecl)]
+        public static extern CMRRErrorCode UpdateSettingEx(byte voltage, byte frequency, byte electrode, byte dcOffset, byte standard, byte output);
+
+        [DllImport("GalneRaAPI", CallingConvention = CallingConvention.Cdecl)]
+        public static extern CMRRErrorCode CMRRBurnBinFile(IntPtr progress);
+
+        [DllImport("GalneRaAPI", CallingConvention = CallingConvention.Cdecl)]
+        public static extern CMRRErrorCode CMRRReadFlash(ChipFlash flash, byte[] data, int size, int offset);
+
+        [DllImport("GalneRaAPI", CallingConvention = CallingConvention.Cdecl)]
+        public static extern CMRRErrorCode CMRRWriteFlash(ChipFlash flash, byte[] data, int size, int offset);
+    }
 }
