@@ -144,6 +144,7 @@ int CMRRBurnBinFile(ProgressCallback progress)
         memcpy(chip + done, block, n);
         done += n;
         progress(ISPWrite, (int)(done * 100 / size));
+        usleep(20000);
     }
 
     rewind(file);
@@ -156,6 +157,7 @@ int CMRRBurnBinFile(ProgressCallback progress)
         differs = memcmp(chip + done, block, n) != 0;
         done += n;
         progress(ISPRead, (int)(done * 100 / size));
+        usleep(20000);
     }
     fclose(file);
     free(chip);
