@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Runtime.ExceptionServices;
@@ -103,6 +106,25 @@ namespace GalneRa.Tests
             Func<string, string> text = name => Find<ComboBox>(run, name).Text;
             string electrode = Find<RadioButton>(run, "radioWithImpedance").Checked ? text("comboWithImpedance") : text("comboWithoutImpedance");
             return text("comboVoltage") + "/" + text("comboFrequency") + "/" + electrode + "/" + text("comboDCOffset");
+        }
+
+        /// <summary>The open Test Sequence window of that type.</summary>
+        public static T Sequence<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        /// <summary>The rows a Test Sequence window highlights.</summary>
+        public static int[] Highlighted(Form sequence)
+        {
+            return Find<ListBoxEx>(sequence, "listBox1").SelectedIndices.Cast<int>().ToArray();
+        }
+
+        /// <summary>The rows a Test Sequence window greys (drawn in their own colour).</summary>
+        public static int[] Greyed(Form sequence)
+        {
+            FieldInfo colours = typeof(ListBoxEx).GetField("itemForeColor", BindingFlags.NonPublic | BindingFlags.Instance);
+            return ((Dictionary<int, Color>)colours.GetValue(Find<ListBoxEx>(sequence, "listBox1"))).Keys.OrderBy(row => row).ToArray();
         }
 
         /// <summary>One second of the run window's timer.</summary>
