@@ -104,7 +104,14 @@ namespace GalneRa
 
         private void ShowLicence()
         {
-            labelLicence.Text = AssistantLicence.TrialVersion ? "Licence: trial version" : "Licence: activated";
+            if (s_LicenseKey == null)
+            {
+                labelLicence.Text = "Licence: not connected";
+            }
+            else
+            {
+                labelLicence.Text = AssistantLicence.TrialVersion ? "Licence: trial version" : "Licence: activated";
+            }
         }
 
         private void onFormLoad(object sender, EventArgs e)

@@ -28,7 +28,7 @@ namespace GalneRa.Tests
                 form.Show();
                 Assert.Equal("Device: not connected", Ui.Find<Label>(form, "labelDevice").Text);
                 Assert.Equal("Hardware ID: ", Ui.Find<Label>(form, "labelHardwareID").Text);
-                Assert.Null(form.s_LicenseKey);
+                Assert.Equal("Licence: not connected", Ui.Find<Label>(form, "labelLicence").Text);
                 // Unconnected() puts the licence back to its unread state, which is not the trial.
                 Assert.False(AssistantLicence.TrialVersion);
                 Device.Set("CMRR_ABSENT", "0");
