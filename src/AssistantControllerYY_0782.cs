@@ -31,10 +31,8 @@ namespace GalneRa
             }
             else
             {
-                // The 11 ticks appear to count the 9 electrode steps plus the 2 RA offset steps.
-                // The estimate does not shrink when DCOffsetTest is off, so the displayed total
-                // can overrun the real time.
-                runForm.TotalTime = inputPage.Duration * 11;
+                // The 9 electrode steps, plus the 2 RA offset steps when DCOffsetTest is on.
+                runForm.TotalTime = inputPage.Duration * (page.DCOffsetTest ? 11 : 9);
                 if (page.Frequency == 0)
                 {
 
