@@ -94,6 +94,7 @@ namespace GalneRa
             this.Name = "Seq2_47FormPlus";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Test Sequence : IEC60601-2-47";
+            this.Load += new System.EventHandler(this.onFormLoad);
             this.ResumeLayout(false);
 
         }
