@@ -393,6 +393,7 @@ namespace GalneRa
             this.Name = "SeqYY_1079FormPlus";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "测试步骤 : YY-1079 / 1139";
+            this.Load += new System.EventHandler(this.onFormLoad);
             this.ResumeLayout(false);
 
 		}
