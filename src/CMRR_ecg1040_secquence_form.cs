@@ -345,6 +345,7 @@ namespace GalneRa
 			this.Name = "SeqEC_11FormPlus";
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "Test Sequence : EC 11 , EC 13";
+			this.Load += new System.EventHandler(this.onFormLoad);
 			this.ResumeLayout(false);
 		}
 	}
@@ -662,6 +663,7 @@ namespace GalneRa
 			this.Name = "SeqYY_0885FormPlus";
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "测试步骤 : YY-0885";
+			this.Load += new System.EventHandler(this.onFormLoad);
 			this.ResumeLayout(false);
 		}
 	}

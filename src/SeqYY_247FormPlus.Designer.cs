@@ -92,6 +92,7 @@ namespace GalneRa
             this.Name = "SeqYY_247FormPlus";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "测试步骤 : YY 9706.247";
+            this.Load += new System.EventHandler(this.onFormLoad);
             this.ResumeLayout(false);
 
         }
