@@ -132,6 +132,10 @@ namespace GalneRa
 					}
 				}
 			}
+			// Mono leaves the page that a removal selects hidden; selecting it again shows it.
+			int selected = this.tabControl.SelectedIndex;
+			this.tabControl.SelectedIndex = -1;
+			this.tabControl.SelectedIndex = selected;
 			// Subscribed after filtering so that removals, which can move the selection, do not
 			// call Init on pages. The first page shown is then initialised directly.
 			this.tabControl.SelectedIndexChanged += new EventHandler(this.onTabPageSelectedIndexChanged);

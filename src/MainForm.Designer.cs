@@ -34,6 +34,7 @@ namespace GalneRa
             this.textLicenseKey = new System.Windows.Forms.TextBox();
             this.buttonActivate = new System.Windows.Forms.Button();
             this.labelLicence = new System.Windows.Forms.Label();
+            this.buttonAssistant = new System.Windows.Forms.Button();
             this.buttonUpdateFirmware = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -91,12 +92,22 @@ namespace GalneRa
             this.labelLicence.TabIndex = 5;
             this.labelLicence.Text = "Licence:";
             // 
+            // buttonAssistant
+            // 
+            this.buttonAssistant.Location = new System.Drawing.Point(12, 150);
+            this.buttonAssistant.Name = "buttonAssistant";
+            this.buttonAssistant.Size = new System.Drawing.Size(160, 35);
+            this.buttonAssistant.TabIndex = 6;
+            this.buttonAssistant.Text = "Assistant";
+            this.buttonAssistant.UseVisualStyleBackColor = true;
+            this.buttonAssistant.Click += new System.EventHandler(this.onAssistantClick);
+            // 
             // buttonUpdateFirmware
             // 
-            this.buttonUpdateFirmware.Location = new System.Drawing.Point(12, 150);
+            this.buttonUpdateFirmware.Location = new System.Drawing.Point(182, 150);
             this.buttonUpdateFirmware.Name = "buttonUpdateFirmware";
             this.buttonUpdateFirmware.Size = new System.Drawing.Size(160, 35);
-            this.buttonUpdateFirmware.TabIndex = 6;
+            this.buttonUpdateFirmware.TabIndex = 7;
             this.buttonUpdateFirmware.Text = "Update Firmware";
             this.buttonUpdateFirmware.UseVisualStyleBackColor = true;
             this.buttonUpdateFirmware.Click += new System.EventHandler(this.onUpdateFirmwareClick);
@@ -112,6 +123,7 @@ namespace GalneRa
             this.Controls.Add(this.textLicenseKey);
             this.Controls.Add(this.buttonActivate);
             this.Controls.Add(this.labelLicence);
+            this.Controls.Add(this.buttonAssistant);
             this.Controls.Add(this.buttonUpdateFirmware);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -133,6 +145,7 @@ namespace GalneRa
         private System.Windows.Forms.TextBox textLicenseKey;
         private System.Windows.Forms.Button buttonActivate;
         private System.Windows.Forms.Label labelLicence;
+        private System.Windows.Forms.Button buttonAssistant;
         private System.Windows.Forms.Button buttonUpdateFirmware;
     }
 }

@@ -130,6 +130,11 @@ namespace GalneRa
             }
         }
 
+        private void onAssistantClick(object sender, EventArgs e)
+        {
+            new AssistantForm(this).ShowDialog(this);
+        }
+
         private void onUpdateFirmwareClick(object sender, EventArgs e)
         {
             new MivoZa.UpdateFWDlg().ShowDialog(this);
