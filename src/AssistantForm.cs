@@ -383,7 +383,9 @@ namespace GalneRa
 			base.Name = "AssistantForm";
 			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "MivoZa CMRR 3.0 Assistant";
-			base.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.onFormClosing);
+			// Mono refuses to close another window while this modal one is active, so the pages are
+			// freed once the dialog has returned.
+			base.FormClosing += (sender, e) => base.BeginInvoke(new System.Windows.Forms.FormClosingEventHandler(this.onFormClosing), sender, e);
 			base.Load += new System.EventHandler(this.onFormLoad);
 			this.tabControl.ResumeLayout(false);
 			this.tabPage_IEC25_27.ResumeLayout(false);

@@ -112,8 +112,7 @@ namespace GalneRa.Tests
                     Assert.Single(Application.OpenForms.OfType<Seq2_25_27Form>());
                     Assert.Single(Application.OpenForms.OfType<SeqGB_225_227Form>());
                 });
-                Assert.Empty(Application.OpenForms.OfType<Seq2_25_27Form>());
-                Assert.Empty(Application.OpenForms.OfType<SeqGB_225_227Form>());
+                Assert.True(Ui.PumpUntil(() => !Application.OpenForms.OfType<Seq2_25_27Form>().Any() && !Application.OpenForms.OfType<SeqGB_225_227Form>().Any()));
             });
         }
     }
