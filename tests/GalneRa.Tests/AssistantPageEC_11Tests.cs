@@ -128,12 +128,10 @@ namespace GalneRa.Tests
                 page.Init();
                 Ui.Click(page, "buttonTestSequence");
                 Form sequence = Application.OpenForms.Cast<Form>().Single(f => f is ITestSequence);
-                ListBoxEx list = Ui.Find<ListBoxEx>(sequence, "listBox1");
-                var colors = (Dictionary<int, Color>)typeof(ListBoxEx).GetField("itemForeColor", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
                 foreach (string lead in Leads.Skip(2)) Ui.Check(page, "checkElectrode" + lead, lead != "LL" && lead != "V2");
-                Assert.Equal(greyed, colors.Keys.OrderBy(i => i));
+                Assert.Equal(greyed, Ui.Greyed(sequence));
                 Ui.Check(page, "checkElectrodeLL", true);
-                Assert.Equal(greyed.Skip(3), colors.Keys.OrderBy(i => i));
+                Assert.Equal(greyed.Skip(3), Ui.Greyed(sequence));
             });
         }
     }

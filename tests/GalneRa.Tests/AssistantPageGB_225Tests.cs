@@ -31,13 +31,7 @@ namespace GalneRa.Tests
                 AssistantRun run = Ui.RunWindow();
                 Assert.Equal("Run: GB 9706.225 / 9706.227", run.Title);
                 Assert.Equal(60, run.TotalTime);
-                List<string> shown = new List<string> { Ui.Shown(run) };
-                while (!run.EndOfTest)
-                {
-                    Ui.Tick(run, 11);
-                    if (!run.EndOfTest) shown.Add(Ui.Shown(run));
-                }
-                Assert.Equal(new[] { "20/60/None/Off", "20/60/RA/Off", "20/60/RA/+300 RA", "20/60/RA/-300 RA", "20/60/LA/Off", "20/60/V6/Off" }, shown);
+                Assert.Equal(new[] { "20/60/None/Off", "20/60/RA/Off", "20/60/RA/+300 RA", "20/60/RA/-300 RA", "20/60/LA/Off", "20/60/V6/Off" }, Ui.RunTimed(run, 10));
                 Assert.Equal(new[] { "3 1 0 0 15 1", "3 2 0 0 15 1", "3 2 1 0 15 1", "3 2 1 1 15 1", "3 2 1 2 15 1", "3 2 2 0 15 1", "3 2 9 0 15 1", "0 0 0 0 0 1" }, Device.SettingsSince(mark));
                 Assert.Equal(RUN_TEST_STATE.STATE_DONE, page.State25_27);
             });
@@ -73,13 +67,11 @@ namespace GalneRa.Tests
                 page.Init();
                 Ui.Click(page, "buttonTestSequence");
                 SeqGB_225_227Form sequence = Application.OpenForms.OfType<SeqGB_225_227Form>().Single();
-                ListBoxEx list = Ui.Find<ListBoxEx>(sequence, "listBox1");
-                FieldInfo colours = typeof(ListBoxEx).GetField("itemForeColor", BindingFlags.NonPublic | BindingFlags.Instance);
                 // Rows 17 to 23 are LL and V1 to V6, which start unchecked; LA (rows 15 and 16) starts checked.
-                Assert.Equal(new[] { 17, 18, 19, 20, 21, 22, 23 }, ((Dictionary<int, System.Drawing.Color>)colours.GetValue(list)).Keys.OrderBy(i => i));
+                Assert.Equal(new[] { 17, 18, 19, 20, 21, 22, 23 }, Ui.Greyed(sequence));
                 Ui.Check(page, "checkElectrodeV3", true);
                 Ui.Check(page, "checkElectrodeLA", false);
-                Assert.Equal(new[] { 15, 16, 17, 18, 19, 21, 22, 23 }, ((Dictionary<int, System.Drawing.Color>)colours.GetValue(list)).Keys.OrderBy(i => i));
+                Assert.Equal(new[] { 15, 16, 17, 18, 19, 21, 22, 23 }, Ui.Greyed(sequence));
             });
         }
     }

@@ -50,13 +50,7 @@ namespace GalneRa.Tests
 
             AssistantRun run = Ui.RunWindow();
             Assert.Equal(totalTime, run.TotalTime);
-            List<string> shown = new List<string> { Ui.Shown(run) };
-            while (!run.EndOfTest)
-            {
-                Ui.Tick(run, 61);
-                if (!run.EndOfTest) shown.Add(Ui.Shown(run));
-            }
-            Assert.Equal(steps.Select(s => s[0]), shown);
+            Assert.Equal(steps.Select(s => s[0]), Ui.RunTimed(run, 60));
             Assert.Equal(new[] { "3 1 0 0 6 1" }.Concat(steps.Select(s => s[1])).Concat(new[] { "0 0 0 0 0 1" }), Device.SettingsSince(mark));
             Assert.Equal(RUN_TEST_STATE.STATE_DONE, page.State25_27);
         }
@@ -119,12 +113,8 @@ namespace GalneRa.Tests
                 Ui.Click(page, "buttonTestSequence");
                 Form sequence = Application.OpenForms.Cast<Form>().Single(f => f is ITestSequence);
                 Assert.Equal(options == 1, sequence is SeqYY_1079FormPlus);
-                // The list keeps its greyed items in a private map of item colours.
-                ListBoxEx list = Ui.Find<ListBoxEx>(sequence, "listBox1");
-                var colors = (Dictionary<int, Color>)typeof(ListBoxEx).GetField("itemForeColor", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
-
                 foreach (string lead in Leads.Skip(2)) Ui.Check(page, "checkElectrode" + lead, lead != "LL" && lead != "V3");
-                Assert.Equal(greyed, colors.Keys.OrderBy(i => i));
+                Assert.Equal(greyed, Ui.Greyed(sequence));
             });
         }
     }

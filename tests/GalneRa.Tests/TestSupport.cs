@@ -127,6 +127,18 @@ namespace GalneRa.Tests
             return ((Dictionary<int, Color>)colours.GetValue(Find<ListBoxEx>(sequence, "listBox1"))).Keys.OrderBy(row => row).ToArray();
         }
 
+        /// <summary>Ticks a timed run to its end; returns what the run window showed at each step.</summary>
+        public static List<string> RunTimed(AssistantRun run, int duration)
+        {
+            List<string> shown = new List<string> { Ui.Shown(run) };
+            while (!run.EndOfTest)
+            {
+                Ui.Tick(run, duration + 1);
+                if (!run.EndOfTest) shown.Add(Ui.Shown(run));
+            }
+            return shown;
+        }
+
         /// <summary>One second of the run window's timer.</summary>
         public static void Tick(AssistantRun run, int seconds = 1)
         {
