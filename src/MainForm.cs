@@ -137,7 +137,12 @@ namespace GalneRa
 
         private void onUpdateFirmwareClick(object sender, EventArgs e)
         {
-            new MivoZa.UpdateFWDlg().ShowDialog(this);
+            // After a successful update the dialog ends the program, but under Mono its
+            // Application.Exit from inside the modal loop leaves the process waiting with no window.
+            if (new MivoZa.UpdateFWDlg().ShowDialog(this) == DialogResult.OK)
+            {
+                Environment.Exit(0);
+            }
         }
     }
 }
