@@ -95,6 +95,7 @@ namespace GalneRa
             // buttonAssistant
             // 
             this.buttonAssistant.Location = new System.Drawing.Point(12, 150);
+            this.buttonAssistant.Enabled = false;
             this.buttonAssistant.Name = "buttonAssistant";
             this.buttonAssistant.Size = new System.Drawing.Size(160, 35);
             this.buttonAssistant.TabIndex = 6;

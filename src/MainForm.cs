@@ -99,6 +99,7 @@ namespace GalneRa
             }
             labelHardwareID.Text = "Hardware ID: " + AssistantLicence.GetHardwareID();
             textLicenseKey.Text = AssistantLicence.GetActiveKey();
+            buttonAssistant.Enabled = s_LicenseKey != null;
             ShowLicence();
         }
 

@@ -22,6 +22,7 @@ namespace GalneRa.Tests
                 // The hardware ID is the serial number and hardware version in hexadecimal.
                 Assert.Equal("Hardware ID: 434D52523330303030303031332E30", Ui.Find<Label>(form, "labelHardwareID").Text);
                 Assert.Equal("Licence: trial version", Ui.Find<Label>(form, "labelLicence").Text);
+                Assert.True(Ui.Find<Button>(form, "buttonAssistant").Enabled);
 
                 Device.Set("CMRR_ABSENT", "1");
                 form = new MainForm();
@@ -31,6 +32,8 @@ namespace GalneRa.Tests
                 Assert.Equal("Licence: not connected", Ui.Find<Label>(form, "labelLicence").Text);
                 // Unconnected() puts the licence back to its unread state, which is not the trial.
                 Assert.False(AssistantLicence.TrialVersion);
+                // So the Assistant, which would take that state for a licence, stays shut.
+                Assert.False(Ui.Find<Button>(form, "buttonAssistant").Enabled);
                 Device.Set("CMRR_ABSENT", "0");
             });
         }
