@@ -53,8 +53,9 @@ namespace GalneRa {
 				runForm.TotalTime = 0;
 			else {
 				// 28 steps in a full pass: 1 all-electrode step plus 9 leads times 3 offset steps.
+				// RA and LA always run, so only LL to V6 are counted off.
 				int total = 7 * 4;
-				for (int i = 0; i < leadText.Length; i++) {
+				for (int i = (int)TestLead.LL; i < leadText.Length; i++) {
 					// Each unchecked lead removes its three offset steps. Example: with only RA,
 					// LA and LL checked, the pass is 28 - 6*3 = 10 steps.
 					if (!page.IsElectrodeChecked(leadText[i]))

@@ -29,12 +29,11 @@ namespace GalneRa
             else
             {
                 // Full count is idle plus 3 RA steps plus 8 other leads, 12 in all. The trial
-                // count drops 1 for RA -300. LA is always run in full mode, yet it is still taken
-                // off when unchecked, so the estimate can be lower than the real run.
+                // count drops 1 for RA -300. The LA box is locked checked outside the trial, which
+                // unchecks every box but RA, so the trial count is its 3 steps.
                 int testItemCount = 12;
-                // Example: trial, all leads checked and Duration 10 gives 11*10 = 110, and 220
-                // with both frequencies. The trial path actually skips everything after RA +300,
-                // so this is only an estimate.
+                // Example: full version, all leads checked and Duration 10 gives 12*10 = 120, and
+                // 240 with both frequencies.
                 if (AssistantLicence.TrialVersion)
                 {
                     testItemCount -= 1;

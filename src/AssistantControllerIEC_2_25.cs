@@ -36,9 +36,8 @@ namespace GalneRa
                 // 1, and the trial version takes off 1 for RA -300.
                 int times = 12;
 
-                // The trial count is 11 because it drops only RA -300. The path in the trial
-                // version actually stops after RA +300 and skips LA and the rest, so with a
-                // non-zero duration the estimate exceeds the real run.
+                // The trial drops RA -300 here, and its page unchecks every electrode but RA,
+                // so the trial count is its 3 steps up to RA +300.
                 if (AssistantLicence.TrialVersion) { times--; }
 
                 if (!this.page.ElectrodeLA) { times--; }

@@ -35,8 +35,8 @@ namespace GalneRa
                 // share.
                 int runTimes = 18;
                 // Trial mode cuts the run off after the RA +300 step, and this removes one tick
-                // from the estimate. The count ignores electrode options, so a trial run with
-                // electrodes disabled is not measured by this figure.
+                // for RA -300. Its page unchecks every electrode but RA, so the trial count is
+                // its 3 steps.
                 if (AssistantLicence.TrialVersion)
                 {
                     runTimes--;

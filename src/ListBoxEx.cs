@@ -42,7 +42,7 @@ public class ListBoxEx : ListBox
     public void ResizeHorizontalWidth()
     {
         int maximum = 0;
-        Graphics g = this.CreateGraphics();
+        using (Graphics g = this.CreateGraphics())
         foreach (string s in this.Items)
         {
             int tmp = (int)g.MeasureString(s, this.Font).Width;
@@ -119,6 +119,9 @@ public class ListBoxEx : ListBox
                 brushForeground = new SolidBrush(this.itemForeColor[IdxItem]);
 
 			g.DrawString(sItem, e.Font, brushForeground, new PointF(e.Bounds.X, e.Bounds.Y));
+			// Only the brush made for a stored colour is this row's own.
+			if (itemForeColor.ContainsKey(IdxItem))
+				brushForeground.Dispose();
 		}
 		e.DrawFocusRectangle();
 	}
@@ -126,7 +129,8 @@ public class ListBoxEx : ListBox
 	protected override void OnPaint(PaintEventArgs e)
 	{
 		Region iRegion = new Region(e.ClipRectangle);
-		e.Graphics.FillRegion(new SolidBrush(this.BackColor), iRegion);
+		using (SolidBrush brushBack = new SolidBrush(this.BackColor))
+			e.Graphics.FillRegion(brushBack, iRegion);
 
 		if(this.Items.Count > 0)
 		{
@@ -158,6 +162,7 @@ public class ListBoxEx : ListBox
 				}
 			}
 		}
+		iRegion.Dispose();
 
 		base.OnPaint(e);
 	}

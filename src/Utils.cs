@@ -44,17 +44,14 @@ namespace GalneRa
 			string[] serverItems = server.Split('.');
 			string[] toolItems = tool.Split('.');
 
-			// Versions with different segment counts always give -1, whichever one is newer.
-			if (serverItems.Length != toolItems.Length)
-			{
-				return -1;
-			}
+			// A missing segment counts as 0, so 2.0.0 is newer than 1.0 and 1.0.0 equals 1.0.
+			int count = Math.Max(serverItems.Length, toolItems.Length);
 
-			for (int i = 0; i < serverItems.Length; ++i)
+			for (int i = 0; i < count; ++i)
 			{
 				// int.Parse throws on any non-numeric segment.
-				int serverNum = int.Parse(serverItems[i]);
-				int toolNum = int.Parse(toolItems[i]);
+				int serverNum = i < serverItems.Length ? int.Parse(serverItems[i]) : 0;
+				int toolNum = i < toolItems.Length ? int.Parse(toolItems[i]) : 0;
 
 				if (serverNum != toolNum)
 				{

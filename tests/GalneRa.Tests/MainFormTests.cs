@@ -105,7 +105,7 @@ namespace GalneRa.Tests
         [InlineData("1.2.3", "1.2.3", 0)]
         [InlineData("1.2.3", "1.10.0", -1)]
         [InlineData("2.0", "1.9", 1)]
-        [InlineData("2.0.0", "1.0", -1)]
+        [InlineData("2.0.0", "1.0", 1)]
         public void CheckVersionComparesSegmentsAsNumbers(string server, string tool, int expected)
         {
             Assert.Equal(expected, Utils.CheckVersion(server, tool));
