@@ -299,7 +299,7 @@ namespace GalneRa
         private void onRunClick(object sender, EventArgs e)
         {
             AssistantController ctrl;
-            if (MainForm.Get().IsPlusVersoin)
+            if (MainForm.Get().IsPlusVersion)
                 ctrl = new AssistantControllerEC_11_Plus(new AssistantRun(), this, new StandardOption.StandardEC_11(), "EC 11 , EC 13", false);
             else
                 ctrl = new AssistantControllerEC_11(new AssistantRun(), this, new StandardOption.StandardEC_11(), "EC 11 , EC 13", false);
@@ -317,7 +317,7 @@ namespace GalneRa
         {
             if (null == formTestSequence)
             {
-                if (MainForm.Get().IsPlusVersoin)
+                if (MainForm.Get().IsPlusVersion)
                     formTestSequence = new SeqEC_11FormPlus(this);
                 else
                     formTestSequence = new SeqEC_11Form(this);

@@ -18,7 +18,7 @@ namespace GalneRa
             {
                 if (MainForm.Get() != null)
                 {
-                    cb.Visible = MainForm.Get().IsPlusVersoin;
+                    cb.Visible = MainForm.Get().IsPlusVersion;
                     // Hidden V2–V6 boxes are unchecked so they never count as electrodes under
                     // test. Without a main form they keep their designer state.
                     if (!cb.Visible) cb.Checked = false;
@@ -153,7 +153,7 @@ namespace GalneRa
             AssistantController ctrl;
             // The controller variant follows the Plus version, like the sequence window and the
             // V2–V6 boxes.
-            if(MainForm.Get().IsPlusVersoin)
+            if(MainForm.Get().IsPlusVersion)
                 ctrl = new AssistantControllerIEC_2_47_Plus(new AssistantRun(), this, new StandardOption.StandardIEC_2_47(), "IEC60601-2-47", false);
             else
                 ctrl = new AssistantControllerIEC_2_47(new AssistantRun(), this, new StandardOption.StandardIEC_2_47(), "IEC60601-2-47", false);
@@ -181,7 +181,7 @@ namespace GalneRa
             // Only one sequence window exists at a time; a second click brings it to the front.
             if (formTestSequence == null)
             {
-                if(MainForm.Get().IsPlusVersoin)
+                if(MainForm.Get().IsPlusVersion)
                     formTestSequence = new Seq2_47FormPlus(this);
                 else
                     formTestSequence = new Seq2_47Form(this);

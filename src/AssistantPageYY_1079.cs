@@ -312,7 +312,7 @@ namespace GalneRa
         private void onRunClick(object sender, EventArgs e)
         {
             AssistantController ctrl;
-            if (MainForm.Get().IsPlusVersoin)
+            if (MainForm.Get().IsPlusVersion)
                 ctrl = new AssistantControllerYY_1079_Plus(new AssistantRun(), this, new StandardOption.StandardYY_1079(), "YY-1079 / 1139", true);
             else
                 ctrl = new AssistantControllerYY_1079(new AssistantRun(), this, new StandardOption.StandardYY_1079(), "YY-1079 / 1139", true);
@@ -330,7 +330,7 @@ namespace GalneRa
         {
             if (null == formTestSequence)
             {
-                if (MainForm.Get().IsPlusVersoin)
+                if (MainForm.Get().IsPlusVersion)
                     formTestSequence = new SeqYY_1079FormPlus(this);
                 else
                     formTestSequence = new SeqYY_1079Form(this);

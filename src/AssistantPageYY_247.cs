@@ -18,7 +18,7 @@ namespace GalneRa
             {
                 if (MainForm.Get() != null)
                 {
-                    cb.Visible = MainForm.Get().IsPlusVersoin;
+                    cb.Visible = MainForm.Get().IsPlusVersion;
                     // Hidden V2–V6 boxes are unchecked so they never count as electrodes under
                     // test. Without a main form they keep their designer state.
                     if (!cb.Visible) cb.Checked = false;
@@ -155,7 +155,7 @@ namespace GalneRa
             AssistantController ctrl;
             // The controller variant follows the Plus version, like the sequence window and the
             // V2–V6 boxes.
-            if(MainForm.Get().IsPlusVersoin)
+            if(MainForm.Get().IsPlusVersion)
                 ctrl = new AssistantControllerYY_247_Plus(new AssistantRun(), this, new StandardOption.StandardYY_247(), "YY 9706.247", true);
             else
                 ctrl = new AssistantControllerYY_247(new AssistantRun(), this, new StandardOption.StandardYY_247(), "YY 9706.247", true);
@@ -182,7 +182,7 @@ namespace GalneRa
             // Only one sequence window exists at a time; a second click brings it to the front.
             if (formTestSequence == null)
             {
-                if(MainForm.Get().IsPlusVersoin)
+                if(MainForm.Get().IsPlusVersion)
                     formTestSequence = new SeqYY_247FormPlus(this);
                 else
                     formTestSequence = new SeqYY_247Form(this);

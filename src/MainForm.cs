@@ -24,7 +24,7 @@ namespace GalneRa
         public string s_HWInfo;
 
         public string HWVer { get; private set; }
-        public bool IsPlusVersoin { get; private set; }
+        public bool IsPlusVersion { get; private set; }
         public bool IsEEGVersion { get; private set; }
         public int DCOffset { get; private set; }
 
@@ -61,7 +61,7 @@ namespace GalneRa
             Array.Copy(block, s_LicenseKey, 36);
             s_HWInfo = Encoding.ASCII.GetString(block, 36, 16).TrimEnd('\0');
             HWVer = Encoding.ASCII.GetString(block, 52, 8).TrimEnd('\0');
-            IsPlusVersoin = (block[60] & 1) != 0;
+            IsPlusVersion = (block[60] & 1) != 0;
             IsEEGVersion = (block[60] & 2) != 0;
             DCOffset = block[61] | (block[62] << 8);
             return true;
@@ -72,7 +72,7 @@ namespace GalneRa
             s_LicenseKey = null;
             s_HWInfo = null;
             HWVer = null;
-            IsPlusVersoin = false;
+            IsPlusVersion = false;
             IsEEGVersion = false;
             DCOffset = 0;
         }
@@ -89,7 +89,7 @@ namespace GalneRa
             {
                 AssistantLicence.GetActiveFeature();
                 labelDevice.Text = "Device: " + s_HWInfo + "    Hardware: " + HWVer + "    Version: " +
-                    (IsPlusVersoin ? "Plus " : "") + (IsEEGVersion ? "EEG" : "") + (IsPlusVersoin || IsEEGVersion ? "" : "Standard");
+                    (IsPlusVersion ? "Plus " : "") + (IsEEGVersion ? "EEG" : "") + (IsPlusVersion || IsEEGVersion ? "" : "Standard");
             }
             else
             {

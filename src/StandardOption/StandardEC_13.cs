@@ -87,7 +87,7 @@ namespace GalneRa.StandardOption
     {
       // This is evaluated on every call, so the list follows the current MainForm state rather
       // than a cached one.
-      if (MainForm.Get().IsPlusVersoin)
+      if (MainForm.Get().IsPlusVersion)
       {
         StandardItem[] item = new StandardItem[]
             {

@@ -55,7 +55,7 @@ namespace GalneRa.StandardOption
 			// Plus builds offer offsets on all ten leads, and other builds stop at V1. In both
 			// lists, "+300" on lead n (RA=1 ... V6=9) has value 2n-1 and "-300" has value 2n. For
 			// example, V3 gives 11 and 12. Value 0 is always "Off".
-			if (MainForm.Get().IsPlusVersoin)
+			if (MainForm.Get().IsPlusVersion)
 			{
 				return new StandardItem[] { new StandardItem("Off", 0)
 												, new StandardItem("+300 RA", 1), new StandardItem("-300 RA", 2)
@@ -121,7 +121,7 @@ namespace GalneRa.StandardOption
 		}
 		public StandardItem[] DCOffset()
 		{
-			if (MainForm.Get().IsPlusVersoin)
+			if (MainForm.Get().IsPlusVersion)
 			{
 				return new StandardItem[] { new StandardItem("Off", 0)
 												, new StandardItem("+300 RA", 1), new StandardItem("-300 RA", 2)
@@ -186,7 +186,7 @@ namespace GalneRa.StandardOption
 		}
 		public StandardItem[] DCOffset()
 		{
-			if (MainForm.Get().IsPlusVersoin)
+			if (MainForm.Get().IsPlusVersion)
 			{
 				return new StandardItem[] { new StandardItem("Off", 0)
 												, new StandardItem("+300 RA", 1), new StandardItem("-300 RA", 2)
@@ -268,7 +268,7 @@ namespace GalneRa.StandardOption
 		public StandardItem[] DCOffset()
 		{
 			// The Plus check runs on every call, so the list follows the current MainForm state.
-			if (MainForm.Get().IsPlusVersoin)
+			if (MainForm.Get().IsPlusVersion)
 			{
 				return new StandardItem[] { new StandardItem("Off", 0)
 												, new StandardItem("+300 RA", 1), new StandardItem("-300 RA", 2)
@@ -388,7 +388,7 @@ namespace GalneRa.StandardOption
 		{
 			// The same lead coding is used as in the GB and YY standards, so a value means the
 			// same offset whichever standard is selected.
-			if (MainForm.Get().IsPlusVersoin)
+			if (MainForm.Get().IsPlusVersion)
 			{
 				return new StandardItem[] { new StandardItem("Off", 0)
 												, new StandardItem("+300 RA", 1), new StandardItem("-300 RA", 2)

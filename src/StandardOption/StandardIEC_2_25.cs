@@ -77,7 +77,7 @@ namespace GalneRa.StandardOption
     /// </summary>
     public StandardItem[] DCOffset()
     {
-      if (MainForm.Get().IsPlusVersoin)
+      if (MainForm.Get().IsPlusVersion)
       {
         StandardItem[] item = new StandardItem[]
             {

@@ -75,12 +75,12 @@ namespace GalneRa.StandardOption
     }
 
     /// <summary>
-    /// The set of offset options depends on IsPlusVersoin at call time; +/- pairs occupy
+    /// The set of offset options depends on IsPlusVersion at call time; +/- pairs occupy
     /// consecutive codes, odd for + and even for -.
     /// </summary>
     public StandardItem[] DCOffset()
     {
-      if (MainForm.Get().IsPlusVersoin)
+      if (MainForm.Get().IsPlusVersion)
       {
         StandardItem[] item = new StandardItem[]
             {

@@ -92,7 +92,7 @@ namespace GalneRa.StandardOption
 
     public StandardItem[] DCOffset()
     {
-      if (MainForm.Get().IsPlusVersoin)
+      if (MainForm.Get().IsPlusVersion)
       {
         StandardItem[] item = new StandardItem[]
             {

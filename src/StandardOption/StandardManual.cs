@@ -95,11 +95,11 @@ namespace GalneRa.StandardOption
     }
 
     /// <summary>
-    /// As in the standards, the number of DC offset options depends on IsPlusVersoin.
+    /// As in the standards, the number of DC offset options depends on IsPlusVersion.
     /// </summary>
     public StandardItem[] DCOffset()
     {
-      if (MainForm.Get().IsPlusVersoin)
+      if (MainForm.Get().IsPlusVersion)
       {
         StandardItem[] item = new StandardItem[]
             {

@@ -88,11 +88,11 @@ namespace GalneRa.StandardOption
     }
 
     /// <summary>
-    /// Offset options are chosen by IsPlusVersoin each time this is called.
+    /// Offset options are chosen by IsPlusVersion each time this is called.
     /// </summary>
     public StandardItem[] DCOffset()
     {
-      if (MainForm.Get().IsPlusVersoin)
+      if (MainForm.Get().IsPlusVersion)
       {
         StandardItem[] item = new StandardItem[]
             {

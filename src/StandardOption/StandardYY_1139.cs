@@ -67,11 +67,11 @@ namespace GalneRa.StandardOption
     }
 
     /// <summary>
-    /// IsPlusVersoin decides whether offsets cover all ten electrodes or only RA, LA, LL and V1.
+    /// IsPlusVersion decides whether offsets cover all ten electrodes or only RA, LA, LL and V1.
     /// </summary>
     public StandardItem[] DCOffset()
     {
-      if(MainForm.Get().IsPlusVersoin)
+      if(MainForm.Get().IsPlusVersion)
       {
         StandardItem[] item = new StandardItem[]
       {
