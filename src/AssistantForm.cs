@@ -234,7 +234,7 @@ namespace GalneRa
 			this.assistantPageIEC_2_251.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.assistantPageIEC_2_251.Name = "assistantPageIEC_2_251";
 			this.assistantPageIEC_2_251.Size = new System.Drawing.Size(634, 584);
-			this.assistantPageIEC_2_251.State25_27 = RUN_TEST_STATE.STATE_PREPARE;
+			this.assistantPageIEC_2_251.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
 			this.assistantPageIEC_2_251.TabIndex = 0;
 			this.tabPage_GB9706_225_227.BackColor = System.Drawing.SystemColors.Control;
 			this.tabPage_GB9706_225_227.Controls.Add(this.assistantPageGB_2_251);
@@ -249,7 +249,7 @@ namespace GalneRa
 			this.assistantPageGB_2_251.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.assistantPageGB_2_251.Name = "assistantPageGB_2_251";
 			this.assistantPageGB_2_251.Size = new System.Drawing.Size(640, 590);
-			this.assistantPageGB_2_251.State25_27 = RUN_TEST_STATE.STATE_PREPARE;
+			this.assistantPageGB_2_251.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
 			this.assistantPageGB_2_251.TabIndex = 0;
 			this.tabPage_IEC47.AutoScroll = true;
 			this.tabPage_IEC47.BackColor = System.Drawing.SystemColors.Control;
@@ -266,7 +266,7 @@ namespace GalneRa
 			this.assistantPageIEC_2_471.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.assistantPageIEC_2_471.Name = "assistantPageIEC_2_471";
 			this.assistantPageIEC_2_471.Size = new System.Drawing.Size(634, 584);
-			this.assistantPageIEC_2_471.State25_27 = RUN_TEST_STATE.STATE_PREPARE;
+			this.assistantPageIEC_2_471.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
 			this.assistantPageIEC_2_471.TabIndex = 0;
 			this.tabPage_YY0782.BackColor = System.Drawing.SystemColors.Control;
 			this.tabPage_YY0782.Controls.Add(this.assistantPageYY_07821);
@@ -281,7 +281,7 @@ namespace GalneRa
 			this.assistantPageYY_07821.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.assistantPageYY_07821.Name = "assistantPageYY_07821";
 			this.assistantPageYY_07821.Size = new System.Drawing.Size(640, 590);
-			this.assistantPageYY_07821.State25_27 = RUN_TEST_STATE.STATE_PREPARE;
+			this.assistantPageYY_07821.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
 			this.assistantPageYY_07821.TabIndex = 0;
 			this.tabPage_YY0885.BackColor = System.Drawing.SystemColors.Control;
 			this.tabPage_YY0885.Controls.Add(this.assistantPageYY_08851);
@@ -296,7 +296,7 @@ namespace GalneRa
 			this.assistantPageYY_08851.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.assistantPageYY_08851.Name = "assistantPageYY_08851";
 			this.assistantPageYY_08851.Size = new System.Drawing.Size(640, 590);
-			this.assistantPageYY_08851.State25_27 = RUN_TEST_STATE.STATE_PREPARE;
+			this.assistantPageYY_08851.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
 			this.assistantPageYY_08851.TabIndex = 0;
 			this.tabPage_YY1079_1139.BackColor = System.Drawing.SystemColors.Control;
 			this.tabPage_YY1079_1139.Controls.Add(this.assistantPageYY_10791);
@@ -311,7 +311,7 @@ namespace GalneRa
 			this.assistantPageYY_10791.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.assistantPageYY_10791.Name = "assistantPageYY_10791";
 			this.assistantPageYY_10791.Size = new System.Drawing.Size(640, 590);
-			this.assistantPageYY_10791.State25_27 = RUN_TEST_STATE.STATE_PREPARE;
+			this.assistantPageYY_10791.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
 			this.assistantPageYY_10791.TabIndex = 0;
 			this.tabPage_EC_11_13.BackColor = System.Drawing.SystemColors.Control;
 			this.tabPage_EC_11_13.Controls.Add(this.assistantPageEC_111);
@@ -326,7 +326,7 @@ namespace GalneRa
 			this.assistantPageEC_111.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.assistantPageEC_111.Name = "assistantPageEC_111";
 			this.assistantPageEC_111.Size = new System.Drawing.Size(640, 590);
-			this.assistantPageEC_111.State25_27 = RUN_TEST_STATE.STATE_PREPARE;
+			this.assistantPageEC_111.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
 			this.assistantPageEC_111.TabIndex = 0;
 			this.tabPage_IEC26.BackColor = System.Drawing.SystemColors.Control;
 			this.tabPage_IEC26.Controls.Add(this.assistantPageIEC_2_261);
@@ -341,7 +341,7 @@ namespace GalneRa
 			this.assistantPageIEC_2_261.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.assistantPageIEC_2_261.Name = "assistantPageIEC_2_261";
 			this.assistantPageIEC_2_261.Size = new System.Drawing.Size(640, 590);
-			this.assistantPageIEC_2_261.State25_27 = RUN_TEST_STATE.STATE_PREPARE;
+			this.assistantPageIEC_2_261.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
 			this.assistantPageIEC_2_261.TabIndex = 0;
 			this.tabPage_YY9706_247.BackColor = System.Drawing.SystemColors.Control;
 			this.tabPage_YY9706_247.Controls.Add(this.assistantPageGB_2_471);
@@ -356,7 +356,7 @@ namespace GalneRa
 			this.assistantPageGB_2_471.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.assistantPageGB_2_471.Name = "assistantPageGB_2_471";
 			this.assistantPageGB_2_471.Size = new System.Drawing.Size(640, 590);
-			this.assistantPageGB_2_471.State25_27 = RUN_TEST_STATE.STATE_PREPARE;
+			this.assistantPageGB_2_471.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
 			this.assistantPageGB_2_471.TabIndex = 0;
 			this.tabPage_GB9706_226.BackColor = System.Drawing.SystemColors.Control;
 			this.tabPage_GB9706_226.Controls.Add(this.assistantPageGB_2_261);
@@ -371,7 +371,7 @@ namespace GalneRa
 			this.assistantPageGB_2_261.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.assistantPageGB_2_261.Name = "assistantPageGB_2_261";
 			this.assistantPageGB_2_261.Size = new System.Drawing.Size(640, 590);
-			this.assistantPageGB_2_261.State25_27 = RUN_TEST_STATE.STATE_PREPARE;
+			this.assistantPageGB_2_261.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
 			this.assistantPageGB_2_261.TabIndex = 0;
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
 			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -7,7 +7,7 @@ namespace GalneRa
     {
         Form formTestSequence;
 
-        public RUN_TEST_STATE State25_27 
+        public RUN_TEST_STATE CurrentState 
         { 
             get; 
             set; 
@@ -51,7 +51,7 @@ namespace GalneRa
 
         public void UpdateState(RUN_TEST_STATE state, int round = 0)
         {
-            State25_27 = state;
+            CurrentState = state;
 
             if (formTestSequence != null)
             {
@@ -324,7 +324,7 @@ namespace GalneRa
 
                 formTestSequence.FormClosed += new FormClosedEventHandler(TestSequenceFormClosed);
                 formTestSequence.Show();
-                ((ITestSequence)formTestSequence).SetState(State25_27);
+                ((ITestSequence)formTestSequence).SetState(CurrentState);
             }
             else
             {

@@ -7,7 +7,7 @@ namespace GalneRa
     {
         SeqGB_225_227Form formTestSequence;
 
-        public RUN_TEST_STATE State25_27 
+        public RUN_TEST_STATE CurrentState 
         { 
             get; 
             set; 
@@ -52,7 +52,7 @@ namespace GalneRa
         /// </summary>
         public void UpdateState(RUN_TEST_STATE state, int round = 0)
         {
-            State25_27 = state;
+            CurrentState = state;
 
             if (formTestSequence != null)
             {
@@ -323,7 +323,7 @@ namespace GalneRa
                 formTestSequence.Show();
                 // The state is set after Show so a newly opened window picks up the step the
                 // operator has already reached.
-                formTestSequence.SetState(State25_27);
+                formTestSequence.SetState(CurrentState);
             }
             else
             {

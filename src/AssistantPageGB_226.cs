@@ -14,7 +14,7 @@ namespace GalneRa
     {
         private SeqGB_226Form formTestSequence;
         private System.ComponentModel.IContainer components;
-        public RUN_TEST_STATE State25_27 { get; set; }
+        public RUN_TEST_STATE CurrentState { get; set; }
 
         public AssistantPageGB_226()
         {
@@ -53,7 +53,7 @@ namespace GalneRa
         {
             // The state is kept even when no sequence window is open, so a window opened later can
             // be synced from it.
-            State25_27 = state;
+            CurrentState = state;
 
             if (formTestSequence != null)
             {
@@ -236,7 +236,7 @@ namespace GalneRa
                 formTestSequence.Show();
                 // Called after Show to bring a newly opened window up to the step that was reached
                 // while it was closed.
-                formTestSequence.SetState(State25_27);
+                formTestSequence.SetState(CurrentState);
             }
             else
             {

@@ -36,7 +36,7 @@ namespace GalneRa
         private System.Windows.Forms.RadioButton radioFrequency60;
         private System.Windows.Forms.RadioButton radioFrequency50;
 
-        public RUN_TEST_STATE State25_27 { get; set; }
+        public RUN_TEST_STATE CurrentState { get; set; }
 
         public AssistantPageIEC_2_26()
         {
@@ -76,7 +76,7 @@ namespace GalneRa
         {
             // The state is always stored, even with no sequence window open, so a window opened
             // later can start at the current step.
-            State25_27 = state;
+            CurrentState = state;
 
             if (formTestSequence != null)
             {
@@ -270,7 +270,7 @@ namespace GalneRa
                 formTestSequence.FormClosed += new FormClosedEventHandler(TestSequenceFormClosed);
                 formTestSequence.Show();
                 // Brings the new window up to the step the wizard is already on.
-                formTestSequence.SetState(State25_27);
+                formTestSequence.SetState(CurrentState);
             }
             else
             {

@@ -12,7 +12,7 @@ namespace GalneRa
     {
         SeqYY_0782Form formTestSequence;
 
-        public RUN_TEST_STATE State25_27 { get; set; }
+        public RUN_TEST_STATE CurrentState { get; set; }
 
         public AssistantPageYY_0782()
         {
@@ -58,7 +58,7 @@ namespace GalneRa
         {
             // Stored before forwarding so a sequence window opened later can start from the
             // current state.
-            State25_27 = state;
+            CurrentState = state;
 
             if (formTestSequence != null)
             {
@@ -202,7 +202,7 @@ namespace GalneRa
                 formTestSequence = new SeqYY_0782Form();
                 formTestSequence.FormClosed += new FormClosedEventHandler(TestSequenceFormClosed);
                 formTestSequence.Show();
-                formTestSequence.SetState(State25_27);
+                formTestSequence.SetState(CurrentState);
             }
             else
             {

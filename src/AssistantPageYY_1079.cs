@@ -8,7 +8,7 @@ namespace GalneRa
         // SeqYY_1079Form or SeqYY_1079FormPlus, chosen by the instrument when it is opened.
         Form formTestSequence;
 
-        public RUN_TEST_STATE State25_27 
+        public RUN_TEST_STATE CurrentState 
         { 
             get; 
             set; 
@@ -50,7 +50,7 @@ namespace GalneRa
 
         public void UpdateState(RUN_TEST_STATE state, int round = 0)
         {
-            State25_27 = state;
+            CurrentState = state;
 
             if (formTestSequence != null)
             {
@@ -338,7 +338,7 @@ namespace GalneRa
                 formTestSequence.FormClosed += new FormClosedEventHandler(TestSequenceFormClosed);
                 formTestSequence.Show();
                 // Set after Show so a newly opened window shows the step already reached.
-                ((ITestSequence)formTestSequence).SetState(State25_27);
+                ((ITestSequence)formTestSequence).SetState(CurrentState);
             }
             else
             {

@@ -6,7 +6,7 @@ namespace GalneRa
 {
     public partial class AssistantPageYY_247 : UserControl, AssistantPage
     {
-        public RUN_TEST_STATE State25_27 { get; set; }
+        public RUN_TEST_STATE CurrentState { get; set; }
 
         Form formTestSequence = null;
 
@@ -61,7 +61,7 @@ namespace GalneRa
         {
             // Stored before forwarding so a sequence window opened later can start from the
             // current state.
-            State25_27 = state;
+            CurrentState = state;
             if (formTestSequence != null)
                 ((ITestSequence)formTestSequence).SetState(state, round);
         }
@@ -188,7 +188,7 @@ namespace GalneRa
                     formTestSequence = new SeqYY_247Form(this);
                 formTestSequence.FormClosed += TestSequenceFormClosed;
                 formTestSequence.Show();
-                ((ITestSequence)formTestSequence).SetState(State25_27);
+                ((ITestSequence)formTestSequence).SetState(CurrentState);
             }
             else
             {

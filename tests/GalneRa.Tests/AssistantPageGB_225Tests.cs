@@ -33,7 +33,7 @@ namespace GalneRa.Tests
                 Assert.Equal(60, run.TotalTime);
                 Assert.Equal(new[] { "20/60/None/Off", "20/60/RA/Off", "20/60/RA/+300 RA", "20/60/RA/-300 RA", "20/60/LA/Off", "20/60/V6/Off" }, Ui.RunTimed(run, 10));
                 Assert.Equal(new[] { "3 1 0 0 15 1", "3 2 0 0 15 1", "3 2 1 0 15 1", "3 2 1 1 15 1", "3 2 1 2 15 1", "3 2 2 0 15 1", "3 2 9 0 15 1", "0 0 0 0 0 1" }, Device.SettingsSince(mark));
-                Assert.Equal(RUN_TEST_STATE.STATE_DONE, page.State25_27);
+                Assert.Equal(RUN_TEST_STATE.STATE_DONE, page.CurrentState);
             });
         }
 

@@ -52,7 +52,7 @@ namespace GalneRa.Tests
             Assert.Equal(totalTime, run.TotalTime);
             Assert.Equal(steps.Select(s => s[0]), Ui.RunTimed(run, 60));
             Assert.Equal(new[] { "3 1 0 0 6 1" }.Concat(steps.Select(s => s[1])).Concat(new[] { "0 0 0 0 0 1" }), Device.SettingsSince(mark));
-            Assert.Equal(RUN_TEST_STATE.STATE_DONE, page.State25_27);
+            Assert.Equal(RUN_TEST_STATE.STATE_DONE, page.CurrentState);
         }
 
         [Fact]
