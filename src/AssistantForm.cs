@@ -51,7 +51,7 @@ namespace GalneRa
 
 		private GalneRa.AssistantPageGB_225 assistantPageGB_2_251;
 
-		private GalneRa.AssistantPageYY_247 assistantPageGB_2_471;
+		private GalneRa.AssistantPageYY_247 assistantPageYY_2471;
 
 		private GalneRa.AssistantPageGB_226 assistantPageGB_2_261;
 
@@ -65,7 +65,6 @@ namespace GalneRa
 		{
 			this.InitializeComponent();
 			this._Parent = parent;
-			this.colorActive = default(Color);
 			this.colorActive = Color.FromArgb(192, 255, 192);
 		}
 
@@ -144,10 +143,10 @@ namespace GalneRa
 
 		private void onFormClosing(object sender, FormClosingEventArgs e)
 		{
-			foreach (object current in this.tabControl.TabPages)
+			foreach (TabPage current in this.tabControl.TabPages)
 			{
 				// Free is called only on tabs whose first control is an AssistantPage.
-				GalneRa.AssistantPage assistantPage = ((TabPage)current).Controls[0] as GalneRa.AssistantPage;
+				GalneRa.AssistantPage assistantPage = current.Controls[0] as GalneRa.AssistantPage;
 				if (assistantPage != null)
 				{
 					assistantPage.Free();
@@ -185,7 +184,7 @@ namespace GalneRa
 			this.tabPage_IEC26 = new System.Windows.Forms.TabPage();
 			this.assistantPageIEC_2_261 = new GalneRa.AssistantPageIEC_2_26();
 			this.tabPage_YY9706_247 = new System.Windows.Forms.TabPage();
-			this.assistantPageGB_2_471 = new GalneRa.AssistantPageYY_247();
+			this.assistantPageYY_2471 = new GalneRa.AssistantPageYY_247();
 			this.tabPage_GB9706_226 = new System.Windows.Forms.TabPage();
 			this.assistantPageGB_2_261 = new GalneRa.AssistantPageGB_226();
 			this.tabControl.SuspendLayout();
@@ -344,20 +343,20 @@ namespace GalneRa
 			this.assistantPageIEC_2_261.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
 			this.assistantPageIEC_2_261.TabIndex = 0;
 			this.tabPage_YY9706_247.BackColor = System.Drawing.SystemColors.Control;
-			this.tabPage_YY9706_247.Controls.Add(this.assistantPageGB_2_471);
+			this.tabPage_YY9706_247.Controls.Add(this.assistantPageYY_2471);
 			this.tabPage_YY9706_247.Location = new System.Drawing.Point(4, 29);
 			this.tabPage_YY9706_247.Name = "tabPage_YY9706_247";
 			this.tabPage_YY9706_247.Size = new System.Drawing.Size(640, 590);
 			this.tabPage_YY9706_247.TabIndex = 8;
 			this.tabPage_YY9706_247.Text = "YY 9706.247";
-			this.assistantPageGB_2_471.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.assistantPageGB_2_471.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			this.assistantPageGB_2_471.Location = new System.Drawing.Point(0, 0);
-			this.assistantPageGB_2_471.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-			this.assistantPageGB_2_471.Name = "assistantPageGB_2_471";
-			this.assistantPageGB_2_471.Size = new System.Drawing.Size(640, 590);
-			this.assistantPageGB_2_471.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
-			this.assistantPageGB_2_471.TabIndex = 0;
+			this.assistantPageYY_2471.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.assistantPageYY_2471.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			this.assistantPageYY_2471.Location = new System.Drawing.Point(0, 0);
+			this.assistantPageYY_2471.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+			this.assistantPageYY_2471.Name = "assistantPageYY_2471";
+			this.assistantPageYY_2471.Size = new System.Drawing.Size(640, 590);
+			this.assistantPageYY_2471.CurrentState = RUN_TEST_STATE.STATE_PREPARE;
+			this.assistantPageYY_2471.TabIndex = 0;
 			this.tabPage_GB9706_226.BackColor = System.Drawing.SystemColors.Control;
 			this.tabPage_GB9706_226.Controls.Add(this.assistantPageGB_2_261);
 			this.tabPage_GB9706_226.Location = new System.Drawing.Point(4, 29);
