@@ -42,25 +42,25 @@ namespace GalneRa
             // Estimated commands per pass. There are 8 base steps: all, none, and off/+/- for RA
             // and LA. Each checked LL or V lead adds 3 (off/+/-). Example: LL plus V1 to V6 gives
             // 8 + 7*3 = 29.
-            int singleTimes = 8;
+            int runTick = 8;
             if (page.ElectrodeLLChecked)
             {
-                singleTimes += 3;
+                runTick += 3;
             }
             for (int i = 1; i <= 6; ++i)
             {
                 if (page.IsElectrodeChecked("V" + i.ToString()))
                 {
-                    singleTimes += 3;
+                    runTick += 3;
                 }
             }
             // Passes per run. There are 2 voltage phases, and each is doubled when page.Frequency
             // is 0 (both frequencies). Example: 29 steps * 4 passes * a Duration of 5 gives a
             // TotalTime of 580. This count has to match what GetNextRound actually does.
-            int singleCommand = 2;
+            int roundTimes = 2;
             if (0 == page.Frequency)
             {
-                singleCommand += 2;
+                roundTimes += 2;
             }
             // In a manual test the operator advances the steps, so no total time is shown.
             if (inputPage.ManualTest)
@@ -69,7 +69,7 @@ namespace GalneRa
             }
             else
             {
-                runForm.TotalTime = inputPage.Duration * singleTimes * singleCommand;
+                runForm.TotalTime = inputPage.Duration * runTick * roundTimes;
             }
             // Starting state for the first phase. The Voltage and Frequency codes here are the
             // device's own values and must stay in step with GetNextRound and Round.
@@ -96,14 +96,14 @@ namespace GalneRa
                 // always reports round 0.
                 if (1 == setting.Frequency || 2 == setting.Frequency)
                 {
-                    return 0 == page.Frequency ? (byte)(1 == setting.Frequency ? 0 : 1) : 0;
+                    return 0 == page.Frequency ? (1 == setting.Frequency ? 0 : 1) : 0;
                 }
                 else
                 {
                     // In the second voltage phase, Frequency 3 maps to round 2 and Frequency 4
                     // maps to round 3 when page.Frequency is 0. With a single frequency the phase
                     // always reports round 2, so the page sees rounds 0 and 2 only.
-                    return 0 == page.Frequency ? (byte)(3 == setting.Frequency ? 2 : 3) : 2;
+                    return 0 == page.Frequency ? (3 == setting.Frequency ? 2 : 3) : 2;
                 }
             }
         }
@@ -158,7 +158,7 @@ namespace GalneRa
         {
             // Lead code 10 addresses all electrodes at once. Sign code 0 is the off state.
             inputPage.UpdateState(RUN_TEST_STATE.STATE_ALL, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 10, (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 10, 0);
             return RunTestNone_Off;
         }
 
@@ -167,14 +167,14 @@ namespace GalneRa
             // Lead code 0 selects no electrode. This step runs between the all step and RA in
             // every pass.
             inputPage.UpdateState(RUN_TEST_STATE.STATE_NONE, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 0, (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 0, 0);
             return RunTestRA_Off;
         }
 
         private RunTestCallback RunTestRA_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_RA, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 1, (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 1, 0);
             return RunTestRA_Plus300RA;
         }
 
@@ -183,34 +183,34 @@ namespace GalneRa
             inputPage.UpdateState(RUN_TEST_STATE.STATE_RA_300, Round);
             // Lead codes are TestLead + 1, so RA is 1. The sign codes rise by lead: RA uses 1 and
             // 2, LA uses 3 and 4, and so on up to 18 for V6 minus.
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.RA + 1), (byte)1);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.RA + 1), 1);
             return RunTestRA_Minus300RA;
         }
 
         private RunTestCallback RunTestRA_Minus300RA()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_RA_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.RA + 1), (byte)2);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.RA + 1), 2);
             return RunTestLA_Off;
         }
         private RunTestCallback RunTestLA_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LA, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LA + 1), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LA + 1), 0);
             return RunTestLA_Plus300LA;
         }
 
         private RunTestCallback RunTestLA_Plus300LA()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LA_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LA + 1), (byte)3);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LA + 1), 3);
             return RunTestLA_Minus300LA;
         }
 
         private RunTestCallback RunTestLA_Minus300LA()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LA_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LA + 1), (byte)4);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LA + 1), 4);
             // RA and LA are always tested. LL and the V leads are run only when checked, so each
             // lead's minus step hands off to the next checked lead in TestLead order. When none is
             // left, the next round starts.
@@ -233,21 +233,21 @@ namespace GalneRa
         private RunTestCallback RunTestLL_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LL, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LL + 1), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LL + 1), 0);
             return RunTestLL_Plus300LL;
         }
 
         private RunTestCallback RunTestLL_Plus300LL()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LL_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LL + 1), (byte)5);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LL + 1), 5);
             return RunTestLL_Minus300LL;
         }
 
         private RunTestCallback RunTestLL_Minus300LL()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LL_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LL + 1), (byte)6);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LL + 1), 6);
             for (int i = (int)TestLead.V1; i <= (int)TestLead.V6; ++i)
             {
                 if (page.IsElectrodeChecked(leadText[i]))
@@ -261,21 +261,21 @@ namespace GalneRa
         private RunTestCallback RunTestV1_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V1, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V1 + 1), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V1 + 1), 0);
             return RunTestV1_Plus300V1;
         }
 
         private RunTestCallback RunTestV1_Plus300V1()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V1_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V1 + 1), (byte)7);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V1 + 1), 7);
             return RunTestV1_Minus300V1;
         }
 
         private RunTestCallback RunTestV1_Minus300V1()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V1_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V1 + 1), (byte)8);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V1 + 1), 8);
             for (int i = (int)TestLead.V2; i <= (int)TestLead.V6; ++i)
             {
                 if (page.IsElectrodeChecked(leadText[i]))
@@ -289,21 +289,21 @@ namespace GalneRa
         private RunTestCallback RunTestV2_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V2, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V2 + 1), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V2 + 1), 0);
             return RunTestV2_Plus300V2;
         }
 
         private RunTestCallback RunTestV2_Plus300V2()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V2_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V2 + 1), (byte)9);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V2 + 1), 9);
             return RunTestV2_Minus300V2;
         }
 
         private RunTestCallback RunTestV2_Minus300V2()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V2_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V2 + 1), (byte)10);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V2 + 1), 10);
             for (int i = (int)TestLead.V3; i <= (int)TestLead.V6; ++i)
             {
                 if (page.IsElectrodeChecked(leadText[i]))
@@ -317,21 +317,21 @@ namespace GalneRa
         private RunTestCallback RunTestV3_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V3, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V3 + 1), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V3 + 1), 0);
             return RunTestV3_Plus300V3;
         }
 
         private RunTestCallback RunTestV3_Plus300V3()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V3_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V3 + 1), (byte)11);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V3 + 1), 11);
             return RunTestV3_Minus300V3;
         }
 
         private RunTestCallback RunTestV3_Minus300V3()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V3_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V3 + 1), (byte)12);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V3 + 1), 12);
             for (int i = (int)TestLead.V4; i <= (int)TestLead.V6; ++i)
             {
                 if (page.IsElectrodeChecked(leadText[i]))
@@ -345,21 +345,21 @@ namespace GalneRa
         private RunTestCallback RunTestV4_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V4, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V4 + 1), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V4 + 1), 0);
             return RunTestV4_Plus300V4;
         }
 
         private RunTestCallback RunTestV4_Plus300V4()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V4_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V4 + 1), (byte)13);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V4 + 1), 13);
             return RunTestV4_Minus300V4;
         }
 
         private RunTestCallback RunTestV4_Minus300V4()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V4_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V4 + 1), (byte)14);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V4 + 1), 14);
             for (int i = (int)TestLead.V5; i <= (int)TestLead.V6; ++i)
             {
                 if (page.IsElectrodeChecked(leadText[i]))
@@ -373,21 +373,21 @@ namespace GalneRa
         private RunTestCallback RunTestV5_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V5, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V5 + 1), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V5 + 1), 0);
             return RunTestV5_Plus300V5;
         }
 
         private RunTestCallback RunTestV5_Plus300V5()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V5_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V5 + 1), (byte)15);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V5 + 1), 15);
             return RunTestV5_Minus300V5;
         }
 
         private RunTestCallback RunTestV5_Minus300V5()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V5_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V5 + 1), (byte)16);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V5 + 1), 16);
             // The loop covers V6 only, so V5 hands off to V6 or to the next round.
             for (int i = (int)TestLead.V6; i <= (int)TestLead.V6; ++i)
             {
@@ -402,21 +402,21 @@ namespace GalneRa
         private RunTestCallback RunTestV6_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V6, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V6 + 1), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V6 + 1), 0);
             return RunTestV6_Plus300V6;
         }
 
         private RunTestCallback RunTestV6_Plus300V6()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V6_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V6 + 1), (byte)17);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V6 + 1), 17);
             return RunTestV6_Minus300V6;
         }
 
         private RunTestCallback RunTestV6_Minus300V6()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V6_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V6 + 1), (byte)18);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V6 + 1), 18);
             // V6 is the last lead, so this step always ends the pass.
             return GetNextRound();
         }
@@ -470,27 +470,27 @@ namespace GalneRa
             runForm.RunTest = RunTestAll_Off;
             runForm.RunTestCompleted = this.RunCompleted;
             // Estimated commands per pass: 1 all step plus off/+/- for RA and LA gives 7. The
-            // index starts at 2, so each checked lead from LL to V6 adds 3. Example: all seven
+            // index starts at LL, so each checked lead from LL to V6 adds 3. Example: all seven
             // checked gives 7 + 21 = 28.
-            int singleTimes = 7;
-            for (int i = 2; i < leadText.Length; ++i)
+            int runTick = 7;
+            for (int i = (int)TestLead.LL; i < leadText.Length; ++i)
             {
                 if (page.IsElectrodeChecked(leadText[i]))
                 {
-                    singleTimes += 3;
+                    runTick += 3;
                 }
             }
             // Each phase counts as one pass, plus one more when its frequency field is 0.
             // page.Frequency governs the first phase and page.TwiceFrequency the second. Example:
             // both 0 gives 4 passes, and 28 * 4 * a Duration of 5 gives 580.
-            int singleCommand = 2;
+            int roundTimes = 2;
             if (0 == page.Frequency)
             {
-                singleCommand += 1;
+                roundTimes += 1;
             }
             if (0 == page.TwiceFrequency)
             {
-                singleCommand += 1;
+                roundTimes += 1;
             }
             if (inputPage.ManualTest)
             {
@@ -498,7 +498,7 @@ namespace GalneRa
             }
             else
             {
-                runForm.TotalTime = inputPage.Duration * singleTimes * singleCommand;
+                runForm.TotalTime = inputPage.Duration * runTick * roundTimes;
             }
             setting.Voltage = 2;
             if (0 == page.Frequency)
@@ -522,13 +522,13 @@ namespace GalneRa
             {
                 if (1 == setting.Frequency || 2 == setting.Frequency)
                 {
-                    return 0 == page.Frequency ? (byte)(1 == setting.Frequency ? 0 : 1) : 0;
+                    return 0 == page.Frequency ? (1 == setting.Frequency ? 0 : 1) : 0;
                 }
                 else
                 {
                     // The second phase looks at TwiceFrequency, not Frequency, because the two
                     // phases can differ in how many frequencies they use.
-                    return 0 == page.TwiceFrequency ? (byte)(3 == setting.Frequency ? 2 : 3) : 2;
+                    return 0 == page.TwiceFrequency ? (3 == setting.Frequency ? 2 : 3) : 2;
                 }
             }
         }
@@ -579,7 +579,7 @@ namespace GalneRa
         private RunTestCallback RunTestAll_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_ALL, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 10, (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 10, 0);
             return RunTestRAWithout_Off;
         }
 
@@ -589,41 +589,41 @@ namespace GalneRa
             // The lead codes here are TestLead + 11, so RA is 11 and V6 is 19, with the flag
             // false. This keeps the lead range clear of the all-electrodes code 10 used with the
             // flag true.
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, 11, (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, 11, 0);
             return RunTestRAWithout_Plus300RA;
         }
 
         private RunTestCallback RunTestRAWithout_Plus300RA()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_RA_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.RA + 11), (byte)1);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.RA + 11), 1);
             return RunTestRAWithout_Minus300RA;
         }
 
         private RunTestCallback RunTestRAWithout_Minus300RA()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_RA_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.RA + 11), (byte)2);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.RA + 11), 2);
             return RunTestLAWithout_Off;
         }
         private RunTestCallback RunTestLAWithout_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LA, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LA + 11), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LA + 11), 0);
             return RunTestLAWithout_Plus300LA;
         }
 
         private RunTestCallback RunTestLAWithout_Plus300LA()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LA_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LA + 11), (byte)3);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LA + 11), 3);
             return RunTestLAWithout_Minus300LA;
         }
 
         private RunTestCallback RunTestLAWithout_Minus300LA()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LA_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LA + 11), (byte)4);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LA + 11), 4);
             // Here LL is chosen through the same checked-electrode search as the V leads, so an
             // unchecked LL is simply skipped.
             for (int i = (int)TestLead.LL; i <= (int)TestLead.V6; ++i)
@@ -639,21 +639,21 @@ namespace GalneRa
         private RunTestCallback RunTestLLWithout_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LL, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LL + 11), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LL + 11), 0);
             return RunTestLLWithout_Plus300LL;
         }
 
         private RunTestCallback RunTestLLWithout_Plus300LL()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LL_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LL + 11), (byte)5);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LL + 11), 5);
             return RunTestLLWithout_Minus300LL;
         }
 
         private RunTestCallback RunTestLLWithout_Minus300LL()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_LL_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LL + 11), (byte)6);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LL + 11), 6);
             for (int i = (int)TestLead.V1; i <= (int)TestLead.V6; ++i)
             {
                 if (page.IsElectrodeChecked(leadText[i]))
@@ -667,21 +667,21 @@ namespace GalneRa
         private RunTestCallback RunTestV1Without_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V1, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V1 + 11), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V1 + 11), 0);
             return RunTestV1Without_Plus300V1;
         }
 
         private RunTestCallback RunTestV1Without_Plus300V1()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V1_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V1 + 11), (byte)7);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V1 + 11), 7);
             return RunTestV1Without_Minus300V1;
         }
 
         private RunTestCallback RunTestV1Without_Minus300V1()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V1_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V1 + 11), (byte)8);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V1 + 11), 8);
             for (int i = (int)TestLead.V2; i <= (int)TestLead.V6; ++i)
             {
                 if (page.IsElectrodeChecked(leadText[i]))
@@ -695,21 +695,21 @@ namespace GalneRa
         private RunTestCallback RunTestV2Without_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V2, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V2 + 11), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V2 + 11), 0);
             return RunTestV2Without_Plus300V2;
         }
 
         private RunTestCallback RunTestV2Without_Plus300V2()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V2_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V2 + 11), (byte)9);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V2 + 11), 9);
             return RunTestV2Without_Minus300V2;
         }
 
         private RunTestCallback RunTestV2Without_Minus300V2()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V2_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V2 + 11), (byte)10);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V2 + 11), 10);
             for (int i = (int)TestLead.V3; i <= (int)TestLead.V6; ++i)
             {
                 if (page.IsElectrodeChecked(leadText[i]))
@@ -723,21 +723,21 @@ namespace GalneRa
         private RunTestCallback RunTestV3Without_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V3, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V3 + 11), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V3 + 11), 0);
             return RunTestV3Without_Plus300V3;
         }
 
         private RunTestCallback RunTestV3Without_Plus300V3()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V3_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V3 + 11), (byte)11);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V3 + 11), 11);
             return RunTestV3Without_Minus300V3;
         }
 
         private RunTestCallback RunTestV3Without_Minus300V3()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V3_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V3 + 11), (byte)12);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V3 + 11), 12);
             for (int i = (int)TestLead.V4; i <= (int)TestLead.V6; ++i)
             {
                 if (page.IsElectrodeChecked(leadText[i]))
@@ -751,21 +751,21 @@ namespace GalneRa
         private RunTestCallback RunTestV4Without_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V4, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V4 + 11), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V4 + 11), 0);
             return RunTestV4Without_Plus300V4;
         }
 
         private RunTestCallback RunTestV4Without_Plus300V4()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V4_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V4 + 11), (byte)13);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V4 + 11), 13);
             return RunTestV4Without_Minus300V4;
         }
 
         private RunTestCallback RunTestV4Without_Minus300V4()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V4_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V4 + 11), (byte)14);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V4 + 11), 14);
             for (int i = (int)TestLead.V5; i <= (int)TestLead.V6; ++i)
             {
                 if (page.IsElectrodeChecked(leadText[i]))
@@ -779,21 +779,21 @@ namespace GalneRa
         private RunTestCallback RunTestV5Without_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V5, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V5 + 11), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V5 + 11), 0);
             return RunTestV5Without_Plus300V5;
         }
 
         private RunTestCallback RunTestV5Without_Plus300V5()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V5_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V5 + 11), (byte)15);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V5 + 11), 15);
             return RunTestV5Without_Minus300V5;
         }
 
         private RunTestCallback RunTestV5Without_Minus300V5()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V5_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V5 + 11), (byte)16);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V5 + 11), 16);
             // This checks V6 directly, which gives the same result as the one-element loop in the
             // other controller.
             if (page.IsElectrodeChecked("V6"))
@@ -806,21 +806,21 @@ namespace GalneRa
         private RunTestCallback RunTestV6Without_Off()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V6, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V6 + 11), (byte)0);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V6 + 11), 0);
             return RunTestV6Without_Plus300V6;
         }
 
         private RunTestCallback RunTestV6Without_Plus300V6()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V6_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V6 + 11), (byte)17);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V6 + 11), 17);
             return RunTestV6Without_Minus300V6;
         }
 
         private RunTestCallback RunTestV6Without_Minus300V6()
         {
             inputPage.UpdateState(RUN_TEST_STATE.STATE_V6_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V6 + 11), (byte)18);
+            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V6 + 11), 18);
             return GetNextRound();
         }
 

@@ -39,7 +39,7 @@ namespace GalneRa
                 }
             }
 
-            // Uses voltage setting 5, where the other two controllers use 3.
+            // Uses voltage setting 5.
             this.setting.Voltage = 5;
             if (this.page.Frequency == 0)
             {

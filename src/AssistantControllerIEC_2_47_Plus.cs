@@ -58,17 +58,17 @@ namespace GalneRa
             {
                 // Estimate of timed steps per pass. Adding 3 per lead matches the off, +300 and
                 // -300 steps of each optional lead.
-                int electrodeCount = 4 + 4; // TEST_PARA + PARA_NORMAL_MODE
+                int runTick = 4 + 4; // TEST_PARA + PARA_NORMAL_MODE
                 if (page.ElectrodeLLChecked)
                 {
-                    electrodeCount += 3; // RA_OFF, RA_300, RA_N300
+                    runTick += 3; // RA_OFF, RA_300, RA_N300
                 }
 
                 for (int i = 1; i <= 6; ++i)
                 {
                     if (page.IsElectrodeChecked("V" + i.ToString()))
                     {
-                        electrodeCount += 3; // RA_OFF, RA_300, RA_N300
+                        runTick += 3; // RA_OFF, RA_300, RA_N300
                     }
                 }
                 
@@ -81,7 +81,7 @@ namespace GalneRa
                 {
                     round += 2; // rerun 50Hz & 60Hz
                 }
-                runForm.TotalTime = inputPage.Duration * electrodeCount * round;
+                runForm.TotalTime = inputPage.Duration * runTick * round;
             }
 
             // Voltage code 2 pairs with frequency codes 1/2 in the first passes. GetNextRound

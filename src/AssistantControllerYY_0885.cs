@@ -44,16 +44,16 @@ namespace GalneRa
                 // Worked example: Frequency 0 and TwiceFrequency 0 give 4 rounds. Frequency 0 with
                 // TwiceFrequency 100 gives 3, 50 with 0 gives 3, and 50 with 100 gives 2. The
                 // mains and twice-frequency rounds are counted independently.
-                int roundTime = 2;
+                int roundTimes = 2;
                 if (page.Frequency == 0)
                 {
-                    roundTime++;
+                    roundTimes++;
                 }
                 if (page.TwiceFrequency == 0)
                 {
-                    roundTime++;
+                    roundTimes++;
                 }
-                runForm.TotalTime = inputPage.Duration * runTick * roundTime;
+                runForm.TotalTime = inputPage.Duration * runTick * roundTimes;
             }
 
             setting.Voltage = 2;

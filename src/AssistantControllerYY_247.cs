@@ -28,25 +28,25 @@ namespace GalneRa
             }
             else
             {
-                int testSel = 8;
+                int runTick = 8;
                 if (page.ElectrodeLLChecked)
                 {
-                    testSel += 3;
+                    runTick += 3;
                 }
                 if (page.ElectrodeV1Checked)
                 {
-                    testSel += 3;
+                    runTick += 3;
                 }
-                int asel = 2;
+                int roundTimes = 2;
                 if (page.Frequency == 0) // All
                 {
-                    asel += 2;
+                    roundTimes += 2;
                 }
                 // Each round runs 8 steps (ALL, NONE, then OFF, +300 and -300 for each of RA and
                 // LA), plus 3 for LL and 3 for V1. There are 2 rounds (one per voltage), or 4 when
                 // both frequencies run. Example: Duration 10 with LL and V1 checked and all
                 // frequencies gives 10 * 14 * 4 = 560.
-                runForm.TotalTime = inputPage.Duration * testSel * asel;
+                runForm.TotalTime = inputPage.Duration * runTick * roundTimes;
             }
 
             // The run starts at voltage 2, whose frequency codes are 1 and 2. Voltage 1 uses codes
