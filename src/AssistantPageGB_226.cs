@@ -114,8 +114,8 @@ namespace GalneRa
             // build every step stays disabled, so the test cannot be started.
             if (MainForm.Get().IsEEGVersion)
             {
-                RadioButton[] allFreq = { radioFrequency60, radioFrequencyBoth, radioAuto };
-                foreach (RadioButton item in allFreq)
+                RadioButton[] controlDisables = { radioFrequency60, radioFrequencyBoth, radioAuto };
+                foreach (RadioButton item in controlDisables)
                 {
                     item.Enabled = false;
                     // Unchecking radioAuto raises onAutoCheckedChanged, which also greys out the
@@ -213,8 +213,7 @@ namespace GalneRa
 
         private void onRunClick(object sender, EventArgs e)
         {
-            AssistantController ac = new AssistantControllerGB_226(new AssistantRun(), this, new StandardOption.StandardGB_226(), "GB 9706.26-2021", true);
-            ac.RunTest();
+            new AssistantControllerGB_226(new AssistantRun(), this, new StandardOption.StandardGB_226(), "GB 9706.26-2021", true).RunTest();
         }
 
         private void onAutoCheckedChanged(object sender, System.EventArgs e)

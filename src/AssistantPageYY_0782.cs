@@ -183,8 +183,7 @@ namespace GalneRa
 
         void onRunClick(object sender, EventArgs e)
         {
-            AssistantController ac = new AssistantControllerYY_0782(new AssistantRun(), this, new StandardOption.StandardYY_0782(), "YY-0782", true);
-            ac.RunTest();
+            new AssistantControllerYY_0782(new AssistantRun(), this, new StandardOption.StandardYY_0782(), "YY-0782", true).RunTest();
         }
 
         void onAutoCheckedChanged(object sender, EventArgs e)
