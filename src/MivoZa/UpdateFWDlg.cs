@@ -10,7 +10,7 @@ namespace MivoZa
     {
         Thread burn_Thread;
         int _nPercent = -1;
-        int _nState = 0;
+        int _nState = (int)ISPState.None;
 
         public delegate void ProgressCBDelegate(int State, int Percent);
 
@@ -110,10 +110,9 @@ namespace MivoZa
         {
             if (label_State.InvokeRequired)
             {
-                ProgressCBDelegate d = new ProgressCBDelegate(ProgressDelegate);
                 // Invoke blocks the calling thread until the UI thread has applied this update, so
                 // reports arrive in order.
-                Invoke(d, new object[] { State, Percent });
+                Invoke(new ProgressCBDelegate(ProgressDelegate), new object[] { State, Percent });
                 return;
             }
 
