@@ -1,837 +1,227 @@
 using System;
 
+using PelbeNor;
+using GalneRa.StandardOption;
+
 namespace GalneRa
 {
-    class AssistantControllerYY_247_Plus : AssistantController
+    public abstract class AssistantController
     {
-        private enum TestLead
+        protected AssistantRun runForm;
+        protected AssistantPage inputPage;
+        protected IStandard standard;
+
+        protected class Setting : ICloneable
         {
-            RA = 0,
-            LA,
-            LL,
-            V1,
-            V2,
-            V3,
-            V4,
-            V5,
-            V6
+            public byte Voltage { get; set; }
+            public byte Frequency { get; set; }
+
+            public object Clone()
+            {
+                return MemberwiseClone();
+            }
+        }
+        
+        protected Setting setting = new Setting();
+        protected Setting settingBackup = new Setting();
+
+        public AssistantController()
+        {
+
         }
 
-        private AssistantPageYY_247 page;
-        private RunTestCallback[] runTest;
-        private byte standardRun = 13;
-        private string[] leadText = new string[] { "RA", "LA", "LL", "V1", "V2", "V3", "V4", "V5", "V6" };
-
-        public AssistantControllerYY_247_Plus(AssistantRun runForm, AssistantPage inputPage, StandardOption.IStandard standard, string title, bool zhcn)
-            : base(runForm, inputPage, standard, title, zhcn)
+        public AssistantController(AssistantRun runForm,
+                                   AssistantPage inputPage,
+                                   IStandard standard,
+                                   string title, bool zhcn)
         {
-            this.page = inputPage as AssistantPageYY_247;
-            if (null == page)
+            if (runForm == null)
+            {
+                throw new NullReferenceException("Assistant form");
+            }
+            if (inputPage == null)
+            {
+                throw new NullReferenceException("Input form");
+            }
+            if (standard == null)
+            {
+                throw new NullReferenceException("standard");
+            }
+            this.runForm = runForm;
+            this.inputPage = inputPage;
+            this.standard = standard;
+
+            // The input page stays disabled while the run form is open; closing the run form
+            // enables it again.
+            this.inputPage.EnableWindow = false;
+            
+            this.runForm.BackupSetting = new BackupSettingCallback(PushSetting);
+            this.runForm.RestoreSetting = new RestoreSettingCallback(PopSetting);
+
+            // Manual mode counts up from 0; timed mode starts at the step Duration.
+            this.runForm.TestTime = inputPage.ManualTest ? 0 : inputPage.Duration;
+            this.runForm.MeasureDescription = standard.MeasureDescription;
+            this.runForm.PassCriterion = standard.PassCriterion;
+            this.runForm.Title = "Run: " + title;
+            this.runForm.SetLang(zhcn ? AssistantRun.Lang.CN : AssistantRun.Lang.EN);
+            this.runForm.InitComboItems(standard);
+
+            this.runForm.RunTimer += new AssistantRun.TimerCallback(RunTimer);
+            this.runForm.FormClosed += new System.Windows.Forms.FormClosedEventHandler(onRunFormClosed);
+            this.runForm.PauseClick = new EventHandler(onPauseClick);
+            this.runForm.ContinueClick = new EventHandler(onContinueClick);
+            this.runForm.CancelClick = new EventHandler(onCancelClick);
+
+            // With a zero Duration the operator moves to the next step by hand.
+            if (inputPage.Duration == 0)
+            {
+                runForm.NextButtonVisible = true;
+            }
+        }
+
+        public virtual void RunTest()
+        {
+            runForm.Show();
+        }
+
+        public virtual void RunTimer()
+        {
+            // In manual mode TestTime counts up from 0 and never triggers a step change; in timed
+            // mode it counts down from Duration and moves on at 0.
+            int time = runForm.TestTime;
+
+            if (inputPage.ManualTest)
+            {
+                runForm.TestTime = time + 1;
+                runForm.TotalTime += 1;
+                return;
+            }
+
+            if (time == 0)
+            {
+                // The countdown is reloaded before deciding what to do, so a resumed step starts
+                // with the full Duration again.
+                runForm.TestTime = inputPage.Duration;
+                // A pause in timed mode takes effect only when the current step reaches 0; the
+                // device is then powered off instead of advancing.
+                if (runForm.Paused && !runForm.EndOfTest)
+                {
+                    runForm.CancelVisible = false;
+                    runForm.ContinueVisible = true;
+                    runForm.TimerEnable = false;
+
+                    PowerOff();
+                    return;
+                }
+                runForm.RunNextTest();
+            }
+            else
+            {
+                runForm.TestTime = time - 1;
+                runForm.TotalTime -= 1;
+            }
+        }       
+
+        /// <summary>
+        /// Clone gives the backup its own copy, so later changes to setting do not alter it.
+        /// </summary>
+        public void PushSetting()
+        {
+            settingBackup = (Setting)setting.Clone();
+        }
+
+        public void PopSetting()
+        {
+            setting = (Setting)settingBackup.Clone();            
+        }
+
+        protected void PowerOff()
+        {
+            // Voltage, frequency, electrode and DC offset all go to 0 with impedance checked.
+            UpdateSetting(0, 0, 0, true, 0, 0);
+        }
+
+        /// <summary>
+        /// The screen selections are set before the device call, so the form shows the values sent
+        /// even if that call throws.
+        /// </summary>
+        protected void UpdateSetting(byte standard, byte vol, byte freq, bool impedanceWith, byte electrode, byte dcOffset)
+        {
+            runForm.SelectVoltageByValue(vol);
+            runForm.SelectFrequencyByValue(freq);
+            runForm.SetCheckedWithImpedance(impedanceWith);
+            runForm.SelectElectrodeByValue(electrode);
+            runForm.SelectDCOffsetByValue(dcOffset);
+
+            CMRR.UpdateSettingEx(
+                vol,
+                freq,
+                electrode,
+                dcOffset,
+                standard,
+                1
+            );
+        }
+
+        private void onRunFormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        {
+            inputPage.Init();
+            inputPage.EnableWindow = true;
+        }
+        private void onPauseClick(object sender, EventArgs e)
+        {
+            runForm.Paused = true;
+
+            runForm.PauseVisible = false;
+            // Manual mode has no countdown to wait for, so the pause stops the timer and powers
+            // off at once.
+            if (inputPage.ManualTest)
+            {
+                runForm.TimerEnable = false;
+                runForm.ContinueVisible = true;
+
+                PowerOff();
+                return;
+            }
+
+            // In timed mode the step keeps running until its countdown ends; until then Cancel
+            // withdraws the pause request.
+            runForm.CancelVisible = true;
+           
+        }
+        private void onContinueClick(object sender, EventArgs e)
+        {
+            runForm.Paused = false;
+            runForm.TimerEnable = true;
+
+            runForm.PauseVisible = true;
+            runForm.CancelVisible = false;
+            runForm.ContinueVisible = false;
+
+            if (inputPage.ManualTest)
+            {
+                // Manual mode repeats the step that was paused, while timed mode had already
+                // finished it and moves on.
+                runForm.ReRunCurrentTest();
+                return;
+            }
+            runForm.RunNextTest();
+        }
+        private void onCancelClick(object sender, EventArgs e)
+        {
+            // The Cancel button is shown only in timed mode, so reaching this in manual mode is
+            // treated as an error.
+            if (inputPage.ManualTest)
             {
                 throw new ApplicationException();
             }
 
-            // This array is indexed by TestLead, so its order must match TestLead and leadText.
-            // The lead-chain lookups jump straight to runTest[i] for the next checked electrode.
-            runTest = new RunTestCallback[] { RunTestRA_Off, RunTestLA_Off, RunTestLL_Off, RunTestV1_Off, RunTestV2_Off, RunTestV3_Off, RunTestV4_Off, RunTestV5_Off, RunTestV6_Off };
-
-            // The sequence always opens with the all-electrodes step. Each callback then returns
-            // the next one, so the order is set by the return values and not by this array.
-            runForm.RunTest = RunTestAll_Off;
-            runForm.RunTestCompleted = this.RunCompleted;
-            // Estimated commands per pass. There are 8 base steps: all, none, and off/+/- for RA
-            // and LA. Each checked LL or V lead adds 3 (off/+/-). Example: LL plus V1 to V6 gives
-            // 8 + 7*3 = 29.
-            int runTick = 8;
-            if (page.ElectrodeLLChecked)
-            {
-                runTick += 3;
-            }
-            for (int i = 1; i <= 6; ++i)
-            {
-                if (page.IsElectrodeChecked("V" + i.ToString()))
-                {
-                    runTick += 3;
-                }
-            }
-            // Passes per run. There are 2 voltage phases, and each is doubled when page.Frequency
-            // is 0 (both frequencies). Example: 29 steps * 4 passes * a Duration of 5 gives a
-            // TotalTime of 580. This count has to match what GetNextRound actually does.
-            int roundTimes = 2;
-            if (0 == page.Frequency)
-            {
-                roundTimes += 2;
-            }
-            // In a manual test the operator advances the steps, so no total time is shown.
-            if (inputPage.ManualTest)
-            {
-                runForm.TotalTime = 0;
-            }
-            else
-            {
-                runForm.TotalTime = inputPage.Duration * runTick * roundTimes;
-            }
-            // Starting state for the first phase. The Voltage and Frequency codes here are the
-            // device's own values and must stay in step with GetNextRound and Round.
-            setting.Voltage = 2;
-            if (0 == page.Frequency)
-            {
-                this.setting.Frequency = 1;
-            }
-            else
-            {
-                // page.Frequency is in Hz: 50 selects code 1 and any other value selects code 2. A
-                // value of 0 means both, starting at code 1.
-                this.setting.Frequency = (byte)(50 == page.Frequency ? 1 : 2);
-            }
-        }
-
-        private int Round
-        {
-            get
-            {
-                // Round is the progress index shown on the page, 0 to 3. In the first voltage
-                // phase, Frequency 1 maps to round 0 and Frequency 2 maps to round 1, but only
-                // when both frequencies are run (page.Frequency 0). A single fixed frequency
-                // always reports round 0.
-                if (1 == setting.Frequency || 2 == setting.Frequency)
-                {
-                    return 0 == page.Frequency ? (1 == setting.Frequency ? 0 : 1) : 0;
-                }
-                else
-                {
-                    // In the second voltage phase, Frequency 3 maps to round 2 and Frequency 4
-                    // maps to round 3 when page.Frequency is 0. With a single frequency the phase
-                    // always reports round 2, so the page sees rounds 0 and 2 only.
-                    return 0 == page.Frequency ? (3 == setting.Frequency ? 2 : 3) : 2;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Advances setting to the next frequency or voltage round and returns RunTestAll_Off to
-        /// restart the lead chain. Returning null ends the sequence, and the run form then calls
-        /// RunTestCompleted. The order is Frequency 1, then 2 (only when both are selected), at
-        /// Voltage 2. After that come Frequency 3, then 4 (only when both are selected), at Voltage
-        /// 1.
-        /// </summary>
-        private RunTestCallback GetNextRound()
-        {
-            if (1 == this.setting.Frequency || 2 == this.setting.Frequency)
-            {
-                // With both frequencies selected, the first phase runs Frequency 1 and then
-                // Frequency 2 before the voltage changes. Otherwise the first phase has only one
-                // round.
-                if (0 == this.page.Frequency && 1 == this.setting.Frequency)
-                {
-                    this.setting.Frequency = 2;
-                }
-                else
-                {
-                    // Voltage must drop before the jump to Frequency 3 or 4. Round and this method
-                    // both use Frequency 3 or 4 alone to tell that the second phase has started.
-                    this.setting.Voltage = 1;
-                    if (0 == this.page.Frequency)
-                    {
-                        this.setting.Frequency = 3;
-                    }
-                    else
-                    {
-                        this.setting.Frequency = (byte)(50 == this.page.Frequency ? 3 : 4);
-                    }
-                }
-                return RunTestAll_Off;
-            }
-
-            // This is the only way from Frequency 3 to 4. With a single frequency the second phase
-            // ends after one pass, so the test has 2 passes in all, or 4 when both frequencies are
-            // selected.
-            if (0 == this.page.Frequency && 3 == this.setting.Frequency)
-            {
-                this.setting.Frequency = 4;
-                return RunTestAll_Off;
-            }
-            return null;
-        }
-
-        private RunTestCallback RunTestAll_Off()
-        {
-            // Lead code 10 addresses all electrodes at once. Sign code 0 is the off state.
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_ALL, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 10, 0);
-            return RunTestNone_Off;
-        }
-
-        private RunTestCallback RunTestNone_Off()
-        {
-            // Lead code 0 selects no electrode. This step runs between the all step and RA in
-            // every pass.
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_NONE, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 0, 0);
-            return RunTestRA_Off;
-        }
-
-        private RunTestCallback RunTestRA_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_RA, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 1, 0);
-            return RunTestRA_Plus300RA;
-        }
-
-        private RunTestCallback RunTestRA_Plus300RA()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_RA_300, Round);
-            // Lead codes are TestLead + 1, so RA is 1. The sign codes rise by lead: RA uses 1 and
-            // 2, LA uses 3 and 4, and so on up to 18 for V6 minus.
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.RA + 1), 1);
-            return RunTestRA_Minus300RA;
-        }
-
-        private RunTestCallback RunTestRA_Minus300RA()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_RA_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.RA + 1), 2);
-            return RunTestLA_Off;
-        }
-        private RunTestCallback RunTestLA_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LA, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LA + 1), 0);
-            return RunTestLA_Plus300LA;
-        }
-
-        private RunTestCallback RunTestLA_Plus300LA()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LA_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LA + 1), 3);
-            return RunTestLA_Minus300LA;
-        }
-
-        private RunTestCallback RunTestLA_Minus300LA()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LA_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LA + 1), 4);
-            // RA and LA are always tested. LL and the V leads are run only when checked, so each
-            // lead's minus step hands off to the next checked lead in TestLead order. When none is
-            // left, the next round starts.
-            if (page.ElectrodeLLChecked)
-            {
-                return RunTestLL_Off;
-            }
-            // When LL is unchecked, the search goes straight to the V leads. It starts at V1
-            // because runTest is indexed by TestLead.
-            for (int i = (int)TestLead.V1; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestLL_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LL, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LL + 1), 0);
-            return RunTestLL_Plus300LL;
-        }
-
-        private RunTestCallback RunTestLL_Plus300LL()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LL_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LL + 1), 5);
-            return RunTestLL_Minus300LL;
-        }
-
-        private RunTestCallback RunTestLL_Minus300LL()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LL_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.LL + 1), 6);
-            for (int i = (int)TestLead.V1; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV1_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V1, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V1 + 1), 0);
-            return RunTestV1_Plus300V1;
-        }
-
-        private RunTestCallback RunTestV1_Plus300V1()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V1_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V1 + 1), 7);
-            return RunTestV1_Minus300V1;
-        }
-
-        private RunTestCallback RunTestV1_Minus300V1()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V1_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V1 + 1), 8);
-            for (int i = (int)TestLead.V2; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV2_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V2, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V2 + 1), 0);
-            return RunTestV2_Plus300V2;
-        }
-
-        private RunTestCallback RunTestV2_Plus300V2()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V2_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V2 + 1), 9);
-            return RunTestV2_Minus300V2;
-        }
-
-        private RunTestCallback RunTestV2_Minus300V2()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V2_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V2 + 1), 10);
-            for (int i = (int)TestLead.V3; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV3_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V3, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V3 + 1), 0);
-            return RunTestV3_Plus300V3;
-        }
-
-        private RunTestCallback RunTestV3_Plus300V3()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V3_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V3 + 1), 11);
-            return RunTestV3_Minus300V3;
-        }
-
-        private RunTestCallback RunTestV3_Minus300V3()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V3_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V3 + 1), 12);
-            for (int i = (int)TestLead.V4; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV4_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V4, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V4 + 1), 0);
-            return RunTestV4_Plus300V4;
-        }
-
-        private RunTestCallback RunTestV4_Plus300V4()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V4_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V4 + 1), 13);
-            return RunTestV4_Minus300V4;
-        }
-
-        private RunTestCallback RunTestV4_Minus300V4()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V4_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V4 + 1), 14);
-            for (int i = (int)TestLead.V5; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV5_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V5, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V5 + 1), 0);
-            return RunTestV5_Plus300V5;
-        }
-
-        private RunTestCallback RunTestV5_Plus300V5()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V5_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V5 + 1), 15);
-            return RunTestV5_Minus300V5;
-        }
-
-        private RunTestCallback RunTestV5_Minus300V5()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V5_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V5 + 1), 16);
-            // The loop covers V6 only, so V5 hands off to V6 or to the next round.
-            for (int i = (int)TestLead.V6; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV6_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V6, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V6 + 1), 0);
-            return RunTestV6_Plus300V6;
-        }
-
-        private RunTestCallback RunTestV6_Plus300V6()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V6_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V6 + 1), 17);
-            return RunTestV6_Minus300V6;
-        }
-
-        private RunTestCallback RunTestV6_Minus300V6()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V6_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, (byte)(TestLead.V6 + 1), 18);
-            // V6 is the last lead, so this step always ends the pass.
-            return GetNextRound();
-        }
-
-        /// <summary>
-        /// Clears the page progress and powers the instrument off once GetNextRound has returned
-        /// null.
-        /// </summary>
-        private void RunCompleted()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_DONE, 0);
-            PowerOff();
-        }
-    }
-
-    class AssistantControllerYY_0885_Plus : AssistantController
-    {
-        private enum TestLead
-        {
-            RA = 0,
-            LA,
-            LL,
-            V1,
-            V2,
-            V3,
-            V4,
-            V5,
-            V6
-        }
-
-        private AssistantPageYY_0885 page;
-        private RunTestCallback[] runTest;
-        /// <summary>
-        /// This standard code is sent with every UpdateSetting call. It selects the test program on
-        /// the instrument and differs between the two controllers.
-        /// </summary>
-        private byte standardRun = 5;
-        private string[] leadText = new string[] { "RA", "LA", "LL", "V1", "V2", "V3", "V4", "V5", "V6" };
-
-        public AssistantControllerYY_0885_Plus(AssistantRun runForm, AssistantPage inputPage, StandardOption.IStandard standard, string title, bool zhcn)
-            : base(runForm, inputPage, standard, title, zhcn)
-        {
-            this.page = inputPage as AssistantPageYY_0885;
-            if (null == page)
-            {
-                throw new ApplicationException();
-            }
-
-            runTest = new RunTestCallback[] { RunTestRAWithout_Off, RunTestLAWithout_Off, RunTestLLWithout_Off, RunTestV1Without_Off, RunTestV2Without_Off, RunTestV3Without_Off, RunTestV4Without_Off, RunTestV5Without_Off, RunTestV6Without_Off };
-
-            runForm.RunTest = RunTestAll_Off;
-            runForm.RunTestCompleted = this.RunCompleted;
-            // Estimated commands per pass: 1 all step plus off/+/- for RA and LA gives 7. The
-            // index starts at LL, so each checked lead from LL to V6 adds 3. Example: all seven
-            // checked gives 7 + 21 = 28.
-            int runTick = 7;
-            for (int i = (int)TestLead.LL; i < leadText.Length; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    runTick += 3;
-                }
-            }
-            // Each phase counts as one pass, plus one more when its frequency field is 0.
-            // page.Frequency governs the first phase and page.TwiceFrequency the second. Example:
-            // both 0 gives 4 passes, and 28 * 4 * a Duration of 5 gives 580.
-            int roundTimes = 2;
-            if (0 == page.Frequency)
-            {
-                roundTimes += 1;
-            }
-            if (0 == page.TwiceFrequency)
-            {
-                roundTimes += 1;
-            }
-            if (inputPage.ManualTest)
-            {
-                runForm.TotalTime = 0;
-            }
-            else
-            {
-                runForm.TotalTime = inputPage.Duration * runTick * roundTimes;
-            }
-            setting.Voltage = 2;
-            if (0 == page.Frequency)
-            {
-                this.setting.Frequency = 1;
-            }
-            else
-            {
-                this.setting.Frequency = (byte)(50 == page.Frequency ? 1 : 2);
-            }
-        }
-
-        /// <summary>
-        /// Round works as in the other controller, except that the second phase is keyed on
-        /// TwiceFrequency. For example, a fixed first frequency with both second frequencies
-        /// reports rounds 0, 2 and 3.
-        /// </summary>
-        private int Round
-        {
-            get
-            {
-                if (1 == setting.Frequency || 2 == setting.Frequency)
-                {
-                    return 0 == page.Frequency ? (1 == setting.Frequency ? 0 : 1) : 0;
-                }
-                else
-                {
-                    // The second phase looks at TwiceFrequency, not Frequency, because the two
-                    // phases can differ in how many frequencies they use.
-                    return 0 == page.TwiceFrequency ? (3 == setting.Frequency ? 2 : 3) : 2;
-                }
-            }
-        }
-
-        /// <summary>
-        /// The two voltage phases are set up independently. page.Frequency picks codes 1 and 2 for
-        /// the first phase, and page.TwiceFrequency picks codes 3 and 4 for the second.
-        /// </summary>
-        private RunTestCallback GetNextRound()
-        {
-            if (1 == this.setting.Frequency || 2 == this.setting.Frequency)
-            {
-                if (0 == this.page.Frequency && 1 == this.setting.Frequency)
-                {
-                    this.setting.Frequency = 2;
-                }
-                else
-                {
-                    this.setting.Voltage = 1;
-                    if (0 == this.page.TwiceFrequency)
-                    {
-                        this.setting.Frequency = 3;
-                    }
-                    else
-                    {
-                        // TwiceFrequency is in Hz: 100 selects code 3 and any other value selects
-                        // code 4. A value of 0 means both, starting at 3.
-                        this.setting.Frequency = (byte)(100 == this.page.TwiceFrequency ? 3 : 4);
-                    }
-                }
-                return RunTestAll_Off;
-            }
-
-            // This is the only way from Frequency 3 to 4, and only when both second-phase
-            // frequencies are selected.
-            if (0 == this.page.TwiceFrequency && 3 == this.setting.Frequency)
-            {
-                this.setting.Frequency = 4;
-                return RunTestAll_Off;
-            }
-            return null;
-        }
-
-        /// <summary>
-        /// This sequence has no lead-code-0 none step. The run goes straight from the all step to
-        /// RA, which is why its base count is 7 and not 8.
-        /// </summary>
-        private RunTestCallback RunTestAll_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_ALL, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, true, 10, 0);
-            return RunTestRAWithout_Off;
-        }
-
-        private RunTestCallback RunTestRAWithout_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_RA, Round);
-            // The lead codes here are TestLead + 11, so RA is 11 and V6 is 19, with the flag
-            // false. This keeps the lead range clear of the all-electrodes code 10 used with the
-            // flag true.
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, 11, 0);
-            return RunTestRAWithout_Plus300RA;
-        }
-
-        private RunTestCallback RunTestRAWithout_Plus300RA()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_RA_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.RA + 11), 1);
-            return RunTestRAWithout_Minus300RA;
-        }
-
-        private RunTestCallback RunTestRAWithout_Minus300RA()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_RA_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.RA + 11), 2);
-            return RunTestLAWithout_Off;
-        }
-        private RunTestCallback RunTestLAWithout_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LA, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LA + 11), 0);
-            return RunTestLAWithout_Plus300LA;
-        }
-
-        private RunTestCallback RunTestLAWithout_Plus300LA()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LA_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LA + 11), 3);
-            return RunTestLAWithout_Minus300LA;
-        }
-
-        private RunTestCallback RunTestLAWithout_Minus300LA()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LA_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LA + 11), 4);
-            // Here LL is chosen through the same checked-electrode search as the V leads, so an
-            // unchecked LL is simply skipped.
-            for (int i = (int)TestLead.LL; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestLLWithout_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LL, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LL + 11), 0);
-            return RunTestLLWithout_Plus300LL;
-        }
-
-        private RunTestCallback RunTestLLWithout_Plus300LL()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LL_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LL + 11), 5);
-            return RunTestLLWithout_Minus300LL;
-        }
-
-        private RunTestCallback RunTestLLWithout_Minus300LL()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_LL_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.LL + 11), 6);
-            for (int i = (int)TestLead.V1; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV1Without_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V1, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V1 + 11), 0);
-            return RunTestV1Without_Plus300V1;
-        }
-
-        private RunTestCallback RunTestV1Without_Plus300V1()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V1_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V1 + 11), 7);
-            return RunTestV1Without_Minus300V1;
-        }
-
-        private RunTestCallback RunTestV1Without_Minus300V1()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V1_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V1 + 11), 8);
-            for (int i = (int)TestLead.V2; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV2Without_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V2, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V2 + 11), 0);
-            return RunTestV2Without_Plus300V2;
-        }
-
-        private RunTestCallback RunTestV2Without_Plus300V2()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V2_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V2 + 11), 9);
-            return RunTestV2Without_Minus300V2;
-        }
-
-        private RunTestCallback RunTestV2Without_Minus300V2()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V2_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V2 + 11), 10);
-            for (int i = (int)TestLead.V3; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV3Without_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V3, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V3 + 11), 0);
-            return RunTestV3Without_Plus300V3;
-        }
-
-        private RunTestCallback RunTestV3Without_Plus300V3()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V3_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V3 + 11), 11);
-            return RunTestV3Without_Minus300V3;
-        }
-
-        private RunTestCallback RunTestV3Without_Minus300V3()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V3_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V3 + 11), 12);
-            for (int i = (int)TestLead.V4; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV4Without_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V4, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V4 + 11), 0);
-            return RunTestV4Without_Plus300V4;
-        }
-
-        private RunTestCallback RunTestV4Without_Plus300V4()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V4_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V4 + 11), 13);
-            return RunTestV4Without_Minus300V4;
-        }
-
-        private RunTestCallback RunTestV4Without_Minus300V4()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V4_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V4 + 11), 14);
-            for (int i = (int)TestLead.V5; i <= (int)TestLead.V6; ++i)
-            {
-                if (page.IsElectrodeChecked(leadText[i]))
-                {
-                    return this.runTest[i];
-                }
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV5Without_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V5, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V5 + 11), 0);
-            return RunTestV5Without_Plus300V5;
-        }
-
-        private RunTestCallback RunTestV5Without_Plus300V5()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V5_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V5 + 11), 15);
-            return RunTestV5Without_Minus300V5;
-        }
-
-        private RunTestCallback RunTestV5Without_Minus300V5()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V5_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V5 + 11), 16);
-            // This checks V6 directly, which gives the same result as the one-element loop in the
-            // other controller.
-            if (page.IsElectrodeChecked("V6"))
-            {
-                return RunTestV6Without_Off;
-            }
-            return GetNextRound();
-        }
-
-        private RunTestCallback RunTestV6Without_Off()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V6, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V6 + 11), 0);
-            return RunTestV6Without_Plus300V6;
-        }
-
-        private RunTestCallback RunTestV6Without_Plus300V6()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V6_300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V6 + 11), 17);
-            return RunTestV6Without_Minus300V6;
-        }
-
-        private RunTestCallback RunTestV6Without_Minus300V6()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_V6_N300, Round);
-            UpdateSetting(standardRun, this.setting.Voltage, this.setting.Frequency, false, (byte)(TestLead.V6 + 11), 18);
-            return GetNextRound();
-        }
-
-        /// <summary>
-        /// Clears the page progress and powers the instrument off once the sequence has returned
-        /// null.
-        /// </summary>
-        private void RunCompleted()
-        {
-            inputPage.UpdateState(RUN_TEST_STATE.STATE_DONE, 0);
-            PowerOff();
+            runForm.Paused = false;
+            runForm.TimerEnable = true;
+
+            runForm.PauseVisible = true;
+            runForm.CancelVisible = false;
+            runForm.ContinueVisible = false;
         }
     }
 }
