@@ -14,7 +14,7 @@ namespace GalneRa.Tests
 
         /// <summary>
         /// One pass as (run window, instrument, sequence lines lit) triples: All, then each lead but
-        /// the skipped one with Off, and +300 and -300 for the first offsetLeads leads. The plain
+        /// the skipped one with Off, and +300 and -300 for every lead (Plus) or RA to V1. The plain
         /// list gives V2 two lines (DC Offset Off, V2) and V3 to V6 one each; round 1 also lights
         /// the repeat line.
         /// </summary>
