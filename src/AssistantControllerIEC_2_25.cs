@@ -228,7 +228,7 @@ namespace GalneRa
         {
             this.inputPage.UpdateState(RUN_TEST_STATE.STATE_RUN_V1, this.Round);
             this.UpdateSetting(standardRun, setting.Voltage, setting.Frequency, true, 4, 0);
-            this.runForm.MeasureDescription = "Measure lead III output no less than 15 seconds.";
+            this.runForm.MeasureDescription = "Measure lead V1 output no less than 15 seconds.";
             if (this.page.ElectrodeV2)
             {
                 return this.RunTestV2_Off;
@@ -259,7 +259,7 @@ namespace GalneRa
         {
             this.inputPage.UpdateState(RUN_TEST_STATE.STATE_RUN_V2, this.Round);
             this.UpdateSetting(standardRun, setting.Voltage, setting.Frequency, true, 5, 0);
-            this.runForm.MeasureDescription = "Measure lead III output no less than 15 seconds.";
+            this.runForm.MeasureDescription = "Measure lead V2 output no less than 15 seconds.";
             if (this.page.ElectrodeV3)
             {
                 return this.RunTestV3_Off;
@@ -286,7 +286,7 @@ namespace GalneRa
         {
             this.inputPage.UpdateState(RUN_TEST_STATE.STATE_RUN_V3, this.Round);
             this.UpdateSetting(standardRun, setting.Voltage, setting.Frequency, true, 6, 0);
-            this.runForm.MeasureDescription = "Measure lead III output no less than 15 seconds.";
+            this.runForm.MeasureDescription = "Measure lead V3 output no less than 15 seconds.";
             if (this.page.ElectrodeV4)
             {
                 return this.RunTestV4_Off;
@@ -309,7 +309,7 @@ namespace GalneRa
         {
             this.inputPage.UpdateState(RUN_TEST_STATE.STATE_RUN_V4, this.Round);
             this.UpdateSetting(standardRun, setting.Voltage, setting.Frequency, true, 7, 0);
-            this.runForm.MeasureDescription = "Measure lead III output no less than 15 seconds.";
+            this.runForm.MeasureDescription = "Measure lead V4 output no less than 15 seconds.";
             if (this.page.ElectrodeV5)
             {
                 return this.RunTestV5_Off;
@@ -328,7 +328,7 @@ namespace GalneRa
         {
             this.inputPage.UpdateState(RUN_TEST_STATE.STATE_RUN_V5, this.Round);
             this.UpdateSetting(standardRun, setting.Voltage, setting.Frequency, true, 8, 0);
-            this.runForm.MeasureDescription = "Measure lead III output no less than 15 seconds.";
+            this.runForm.MeasureDescription = "Measure lead V5 output no less than 15 seconds.";
             if (this.page.ElectrodeV6)
             {
                 return this.RunTestV6_Off;
@@ -343,7 +343,7 @@ namespace GalneRa
         {
             this.inputPage.UpdateState(RUN_TEST_STATE.STATE_RUN_V6, this.Round);
             this.UpdateSetting(standardRun, setting.Voltage, setting.Frequency, true, 9, 0);
-            this.runForm.MeasureDescription = "Measure lead III output no less than 15 seconds.";
+            this.runForm.MeasureDescription = "Measure lead V6 output no less than 15 seconds.";
             return this.NextRoundFirstRun;
         }
 
