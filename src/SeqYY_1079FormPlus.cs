@@ -373,7 +373,7 @@ namespace GalneRa
                 " 60 秒。",
             "\t27) 调整 \"DC Offset\" 到 +300 V6，测量所有导联输出至少 60 秒。",
             "\t28) 调整 \"DC Offset\" 到  -300 V6，测量所有导联输出至少 60 秒。",
-            "10. 如果在4.选择全选，设定 60 Hz，重复 1) ~ 19)。",
+            "10. 如果在4.选择全选，设定 60 Hz，重复 1) ~ 28)。",
             "11. 调整 “Electrode with impedance “到 None，测试结束。"});
             this.listBox1.Location = new System.Drawing.Point(0, 0);
             this.listBox1.Name = "listBox1";
